@@ -1,0 +1,23 @@
+using VALNEVIK.KM.UI.CommonUI.Common.Util;
+using System.Windows.Forms;
+using VALNEVIK.KM.UI.CommonUI.Select.WinForm;
+using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
+using VALNEVIK.KM.UI.CommonUI.DM.Mediator;
+using VALNEVIK.KM.UI.CommonUI.CustomWCF.Service;
+using VALNEVIK.KM.UI.CommonUI.Common.Dialog;
+
+namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Intranet
+{
+    class Cmd_NewStandard
+    {
+        /// <summary>
+        /// Always shows the message and returns false, so callers never treat the new-standard
+        /// command as having run.
+        /// </summary>
+        public static bool Execute()
+        {
+            MessageBox.Show("The function is not implemented", VALNEVIK.KM.UI.DMCentralPlugIn.Properties.Resources.Document_Manager);
+            return false;
+        }
+    }
+}

@@ -3,7 +3,6 @@ using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.Lib.FileStore;
-using VALNEVIK.AF.Core.BusinessLogic;
 using VALNEVIK.KM.Lib.Core.Data;
 
 namespace VALNEVIK.KM.BO.DMBusiness {

@@ -7,7 +7,7 @@ namespace VALNEVIK.KM.BO.DMBusiness
     /// Raw user32 entry points for locating and checking top-level windows; strings marshal as ANSI
     /// because no CharSet is set.
     /// </summary>
-    internal static class WIN32
+    public static partial class WIN32
     {
         #region Public Methods and Operators
 
@@ -17,9 +17,6 @@ namespace VALNEVIK.KM.BO.DMBusiness
         /// </summary>
         [DllImport("user32", EntryPoint = "FindWindow")]
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
-
-        [DllImport("user32", EntryPoint = "GetForegroundWindow")]
-        public static extern IntPtr GetForegroundWindow();
 
         #endregion
     }

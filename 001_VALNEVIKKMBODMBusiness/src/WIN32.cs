@@ -8,7 +8,7 @@ namespace VALNEVIK.KM.BO.DMBusiness
 	/// <summary>
 	/// Holds the native user32 calls used by this layer.
 	/// </summary>
-	public class WIN32
+	public partial class WIN32
 	{	
 
 		[DllImport("user32.dll", CharSet=CharSet.Auto)]

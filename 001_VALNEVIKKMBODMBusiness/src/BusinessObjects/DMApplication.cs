@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using VALNEVIK.KM.Lib.Business;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Data;
 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Data.SqlClient;
-using VALNEVIK.KM.BO.DMBusiness.DMLib;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Data;

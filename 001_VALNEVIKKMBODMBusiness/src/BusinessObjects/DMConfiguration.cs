@@ -1,9 +1,6 @@
 using System;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.Lib.Core.Business;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.BO.DMBusiness.ClassDefinition;
-using VALNEVIK.KM.Services.Utility;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 
 namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects

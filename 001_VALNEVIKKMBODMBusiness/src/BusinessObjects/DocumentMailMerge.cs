@@ -7,8 +7,6 @@ using VALNEVIK.KM.MailMerge;
 using VALNEVIK.KM.MailMerge.Collection;
 using VALNEVIK.KM.Lib.Core.Util;
 
-using VALNEVIK.AF.Core.DataObjects;
-using VALNEVIK.AF.Core.DataObjects.Collections;
 
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 

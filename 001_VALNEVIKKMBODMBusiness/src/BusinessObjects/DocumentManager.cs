@@ -5,21 +5,13 @@ using System.IO;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.BO.DMBusiness.FileStore;
-using VALNEVIK.KM.BO.DMBusiness.XmlData.IntranetMetaData;
-using VALNEVIK.KM.BO.DMBusiness.CollabDataService;
 using VALNEVIK.KM.BO.DMBusiness.Properties;
 
-using VALNEVIK.KM.Lib.Parameters;
-using VALNEVIK.KM.Lib.Core.SqlClientUtil;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.AF.Util.Component.File;
-using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.Lib.FileStore;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
-using CollabDataService;
-using VALNEVIK.KM.BO.DMBusiness.CollabDataService;
 using Newtonsoft.Json;
 using VALNEVIK.KM.BO.DMBusiness.PracticeOnlineService;
 

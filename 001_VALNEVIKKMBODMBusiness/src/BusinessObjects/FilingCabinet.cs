@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 
-using VALNEVIK.KM.Lib.Business;
 using VALNEVIK.KM.Lib.Core;
 using DataAccess = VALNEVIK.KM.Lib.Core.Data.DAC;
 

@@ -14,7 +14,6 @@ using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.MailMerge.Collection;
-using VALNEVIK.KM.OfficeHelper;
 using VALNEVIK.KM.OfficeHelper.Word;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.BO.DMBusiness.KmOutlook;

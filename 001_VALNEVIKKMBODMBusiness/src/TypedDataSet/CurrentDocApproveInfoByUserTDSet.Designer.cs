@@ -178,7 +178,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
             try {
 
                 System.Data.SqlClient.SqlParameter[] oParams = VALNEVIK.KM.Lib.Core.Data.DAC.GetSpParameterSet(
-                    VALNEVIK.KM.BO.DMBusiness.BusinessObjects.BoInit.DMConnectionString, "DM_pGetCurrentDocApproveInfoByUser");
+                    VALNEVIK.KM.BO.DMBusiness.BoInit.DMConnectionString, "DM_pGetCurrentDocApproveInfoByUser");
                 oParams[0].Value = mode;
                 oParams[1].Value = employeeId.ToInt();
                 oParams[2].Value = bincludeFileNote;
@@ -198,7 +198,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
                 string v_ConnectionString =
                         VALNEVIK.KM.Lib.Core.Data.ConnectionStringUtil
                         .SetConnectionTimeout(
-                            VALNEVIK.KM.BO.DMBusiness.BusinessObjects.BoInit.DMConnectionString,
+                            VALNEVIK.KM.BO.DMBusiness.BoInit.DMConnectionString,
                             VALNEVIK.KM.BO.DMBusiness.BusinessObjects.DMConfiguration.GetSearchSQLTimeout(),
                             false);  
 

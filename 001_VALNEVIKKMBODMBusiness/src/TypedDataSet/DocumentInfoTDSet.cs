@@ -10,10 +10,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
     
     using VALNEVIK.KM.Lib.Core;
     using VALNEVIK.KM.Lib.Core.Data;
-    using VALNEVIK.KM.Lib.Core.Exceptions;
-    using VALNEVIK.KM.Main.Utils;
     using ML = VALNEVIK.KM.Lib.Core;
-    using C = VALNEVIK.KM.Lib.Core.Constants;
 
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.

@@ -5,7 +5,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.Runtime.Serialization.SerializableAttribute()]
+    [global::System.SerializableAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     [global::System.ComponentModel.ToolboxItem(true)]
     [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
@@ -511,7 +511,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Runtime.Serialization.SerializableAttribute()]
+        [global::System.SerializableAttribute()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public class tAllOutstandingDocDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 

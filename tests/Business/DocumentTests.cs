@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.DM.Tests.Support;
+using VALNEVIK.KM.Lib.Core;
+using Xunit;
+
+namespace VALNEVIK.KM.DM.Tests.Business
+{
+    [Collection(DmCollection.Name)]
+    public class DocumentTests
+    {
+        [Fact]
+        public void Added_document_reads_back_with_its_version_and_stored_file()
+        {
+            int employee = Db.NewEmployee("Author " + Db.Unique());
+            int contact = Db.NewContact("Client " + Db.Unique());
+            int assignment = Db.NewAssignment(Db.NewClient(contact, "C" + Db.Unique()), "A1", "Annual accounts");
+            int cabinet = Db.NewFilingCabinet("Correspondence " + Db.Unique());
+
+            DMDocument added = Docs.Add(employee, "Dear client", contact, assignment, cabinet);
+
+            DMDocument back = new DMDocument(added.DocumentId);
+            Assert.False(added.DocumentId.IsNull());
+            Assert.Equal(added.Title, back.Title);
+            Assert.Equal(cabinet, back.FilingCabinetId.ToInt());
+            Assert.Equal(contact, back.CentralContactId.ToInt());
+            Assert.Equal(assignment, back.CentralAssignmentId.ToInt());
+            Assert.Equal(added.DocumentTypeId, back.DocumentTypeId);
+            Assert.Equal(1, back.CurrentVersion.ToInt());
+            Assert.True(back.IsSourceOutbound);
+            Assert.False(back.IsTrashed);
+
+            DocumentVersionInfo version = back.GetVersionInfo(Docs.Version1);
+            Assert.True(version.Exists);
+            Assert.Equal(employee, version.AuthorId.ToInt());
+            Assert.Equal(employee, version.CreatedById.ToInt());
+            Assert.Same(DocumentStatus.InProgress, version.DocumentStatus);
+            Assert.Equal(".docx", version.GetFileExtension());
+            Assert.Equal("Dear client", File.ReadAllText(Db.StoreFile(back.DocumentId.ToInt(), 1)));
+        }
+
+        [Fact]
+        public void Trash_and_restore_set_the_flag_and_write_the_audit_trail()
+        {
+            int employee = Db.NewEmployee("Trasher " + Db.Unique());
+            BePrimaryKey doc = Docs.Add(employee, "to be trashed").DocumentId;
+
+            Assert.True(DMDocument.SetDocumentTrashedStatus(doc, true, new BePrimaryKey(employee)));
+            Assert.True(new DMDocument(doc).IsTrashed);
+            Assert.True(DMDocument.SetDocumentTrashedStatus(doc, false, new BePrimaryKey(employee)));
+            Assert.False(new DMDocument(doc).IsTrashed);
+
+            // The version is read through the first commit's direct SqlConnection, which PostgreSQL does not answer.
+            Assert.Equal(new[] { "Soft Delete by " + employee, "Restore from trashcan by " + employee }, AuditTrail(doc));
+        }
+
+        [Fact]
+        public void Audit_trail_skips_an_activity_switched_off_in_the_settings()
+        {
+            int employee = Db.NewEmployee("Viewer " + Db.Unique());
+            BePrimaryKey doc = Docs.Add(employee, "viewed").DocumentId;
+            Db.Scalar("update dm_audittype set customenabled = false where activity = @p0", DMAuditTrail.Activity_View);
+            try
+            {
+                Assert.False(DMAuditTrail.AddAuditTrail(doc, Docs.Version1, DMAuditTrail.Activity_View, new BePrimaryKey(employee), DateTime.Now));
+                Assert.Empty(AuditTrail(doc));
+            }
+            finally
+            {
+                Db.Scalar("update dm_audittype set customenabled = true where activity = @p0", DMAuditTrail.Activity_View);
+            }
+        }
+
+        /// <summary>The document's audit rows, oldest first, as "activity by employee".</summary>
+        private static string[] AuditTrail(BePrimaryKey doc)
+        {
+            string rows = Db.Scalar("select string_agg(a.activity || ' by ' || t.changedby, '|' order by t.audittrailid) " +
+                                    "from dm_audittrail t join dm_audittype a on a.audittypeid = t.audittypeid where t.documentid = @p0",
+                                    doc.ToInt()) as string;
+            return rows == null ? new string[0] : rows.Split('|');
+        }
+    }
+}

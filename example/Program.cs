@@ -1,0 +1,68 @@
+// The host's part in starting the plug-in, as Central does it: log in, start the applet, add its
+// menus, toolbar and sidebars, and open the screen named on the command line.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VALNEVIK.CSS;
+using VALNEVIK.CSSInterface;
+using VALNEVIK.KM.UI.DMCentralPlugIn;
+using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
+
+namespace DMExample
+{
+    public static class Program
+    {
+        /// <summary>Reads the Key=Value lines of the settings file; lines starting with # are comments.</summary>
+        public static Dictionary<string, string> ReadSettings(string path)
+        {
+            return File.ReadAllLines(path)
+                .Where(line => line.Contains("=") && !line.TrimStart().StartsWith("#"))
+                .ToDictionary(line => line.Substring(0, line.IndexOf('=')).Trim(), line => line.Substring(line.IndexOf('=') + 1).Trim());
+        }
+
+        /// <summary>Logs the settings' employee in to the host stand-in and returns the host.</summary>
+        public static CentralHost LogIn(string settingsPath)
+        {
+            Dictionary<string, string> settings = ReadSettings(settingsPath);
+            CssContext.Instance.CurrentLogin = new LoginInfo
+            {
+                ConnectionKey = settings["ConnectionKey"],
+                ConnectionString = settings["ConnectionString"],
+                EmployeeId = int.Parse(settings["EmployeeId"]),
+                UserName = settings["UserName"]
+            };
+            CentralHost host = new CentralHost();
+            CssContext.Instance.Host = host;
+            return host;
+        }
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            CentralHost host = LogIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dm.settings"));
+
+            DMApplet applet = new DMApplet();
+            applet.RaiseLogIn();
+            host.AddMenus(new DMMenus());
+            host.AddToolBarItems(new DMToolBarButtons());
+            foreach (CSSTabSideBarItems sideBar in new CSSTabSideBarItems[] { new DMClientSidebars(), new FindCotactSideBars() })
+            {
+                host.AddTabSideBarItems(sideBar, new PropertyBag { AvailableArea = sideBar.Area });
+            }
+
+            string formName = args.Length > 0 ? args[0] : "DMMyDocumentsHomePageFrameworkForm";
+            Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == formName && typeof(FrameworkForm).IsAssignableFrom(t));
+            host.Register((FrameworkForm)Activator.CreateInstance(formType));
+
+            host.Window.FormClosed += (sender, e) =>
+            {
+                applet.RaiseLogOut();
+                applet.RaiseShutDown();
+            };
+            Application.Run(host.Window);
+        }
+    }
+}

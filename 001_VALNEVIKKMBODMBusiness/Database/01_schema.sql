@@ -470,7 +470,10 @@ create table dm_migrationhistory (
     migratedby      int,
     migrationoptions text,
     status          varchar(50),
-    datefinished    timestamp(3)
+    datefinished    timestamp(3),
+    numdocmigrated  int not null default 0,
+    numdocfail      int not null default 0,
+    otherinformation text
 );
 
 create table dm_migrateddocument (

@@ -1139,13 +1139,14 @@ returns table("VersionId" int, "IsCurrentVersion" boolean, "FileName" varchar, "
               "CreatedByName" varchar, "DateModified" timestamp(3), "CheckedOutBy" int, "CheckedOutByName" varchar,
               "CheckedOutTime" timestamp(3), "CheckedOutMachine" varchar, "CheckedOutLocation" varchar,
               "PublishedOnline" boolean, "PortalFileId" uuid, "OnlineStoreFileId" uuid,
-              "OnlineStoreFileCategory" varchar, "OnlineStoreFileDeleted" boolean)
+              "OnlineStoreFileCategory" varchar, "OnlineStoreFileDeleted" boolean, "CreatedBy" int, "Status" varchar)
 language sql stable as
 $$ select v.versionid, v.versionid = d.currentversion, v.filename, v.datecreated, dm_employeename(v.createdby),
           v.datemodified, v.checkedoutby, dm_employeename(v.checkedoutby), v.checkedouttime, v.checkedoutmachine,
           v.checkedoutlocation, v.publishedonline, v.portalfileid, v.onlinestorefileid, v.onlinestorefilecategory,
-          v.onlinestorefiledeleted
+          v.onlinestorefiledeleted, v.createdby, s.description
      from dm_documentversion v join dm_document d on d.documentid = v.documentid
+     left join dm_documentstatus s on s.documentstatusid = v.documentstatusid
     where v.documentid = $1 and not v.istrashed order by v.versionid desc $$;
 
 -- Records an approval step of a document version: a null header starts an approval, a null
@@ -1253,3 +1254,121 @@ $$ select f.extrafieldid, f.fieldname from extrafieldname f where f.grouptypeid 
 create function GN_GetResponsibilityTypes() returns table("ResponsibilityTypeId" int, "Description" varchar)
 language sql stable as
 $$ select t.responsibilitytypeid, t.description from responsibilitytype t order by t.description $$;
+
+------------------------------------------------------------------------------------------------
+-- Plug-in lists and journals
+------------------------------------------------------------------------------------------------
+-- Every checked out document version, with the client of its contact.
+create function DM_pGetDocListCheckedOutAll()
+returns table("DocumentId" int, "Version" int, "Title" varchar, "ReferenceNo" varchar, "FilingCabinetId" int,
+              "AuthorId" int, "AuthorName" varchar, "DateCreated" timestamp(3), "CreatedById" int,
+              "CreatedByName" varchar, "ApplicationTypeName" varchar, "ContactId" int, "ContactName" varchar,
+              "AssignmentId" int, "AssignmentCode" varchar, "AssignmentName" varchar, "CheckedOutBy" int,
+              "CheckedOutByName" varchar, "CheckedOutTime" timestamp(3), "CheckedOutLocation" varchar,
+              "CheckedOutMachine" varchar, "ClientPartner" varchar, "ClientDept" varchar, "ClientOffice" varchar,
+              "ClientCompany" varchar)
+language sql stable as
+$$ select v.documentid, v.versionid, v.title, v.referenceno, v.filingcabinetid, coalesce(v.author, 0), v.authorname,
+          v.datecreated, coalesce(v.createdby, 0), v.createdbyname, v.applicationtypename, v.contactid, v.contactname,
+          v.assignmentid, v.assignmentcode, v.assignmentname, v.checkedoutby, v.checkedoutbyname, v.checkedouttime,
+          v.checkedoutlocation, v.checkedoutmachine, v.clientpartner, v.clientdept, v.clientoffice, v.clientcompany
+     from dm_vdocumentversion v
+    where v.checkedoutby is not null and not v.istrashed
+    order by v.checkedouttime desc $$;
+
+-- The employees who are authors of documents.
+create function DM_pGetAllAuthor() returns table("EmployeeID" int, "Author" varchar) language sql stable as
+$$ select e.employeeid, coalesce(c.fullname, e.employeecode) from employee e join contact c on c.contactid = e.contactid
+    where exists (select 1 from dm_documentversion v where v.author = e.employeeid)
+    order by 2 $$;
+
+-- Mail centre lists of the current versions the employee may read. mode: D awaiting dispatch (to be
+-- sent by post, complete or approved, not sent), S sent between the dates, U not sent and created
+-- between the dates (the dates are days, both included).
+create function DM_pGetMailCentreDocuments(mode varchar, employeeid int, datefrom timestamp, dateto timestamp)
+returns table("DocumentId" int, "VersionId" int, "ReferenceNo" varchar, "Title" varchar, "ContactId" int,
+              "ContactName" varchar, "ApplicationTypeName" varchar, "LinkStatus" boolean, "DocumentStatusId" int,
+              "Status" varchar, "CheckedOutBy" int, "CheckedOutByName" varchar, "Sent" boolean,
+              "SentDate" timestamp(3), "Author" int, "AuthorName" varchar, "IsApprovalRequired" boolean,
+              "SendViaPost" boolean, "RequestedById" int, "RequestedByName" varchar, "ApproverId" int,
+              "ApproverName" varchar, "Subject" varchar, "DueDate" timestamp(3), "PriorityId" int, "Priority" varchar,
+              "AssignmentId" int, "Assignmentcode" varchar, "AssignmentName" varchar, "DateCreated" timestamp(3),
+              "CreatedBy" int, "CreatedByName" varchar, "ClientPartner" varchar, "ClientDept" varchar,
+              "ClientOffice" varchar, "ClientCompany" varchar)
+language sql stable as
+$$ select a.documentid, a.versionid, a.referenceno, a.title, a.contactid, a.contactname, a.applicationtypename,
+          coalesce(a.islinked, false), a.documentstatusid, a.status, a.checkedoutby, a.checkedoutbyname, a.sent,
+          v.sentdate, a.author, a.authorname, a.isapprovalrequired, a.sendviapost, a.requestedbyid, a.requestedbyname,
+          a.approverid, a.approvername, a.subject, a.duedate, a.priorityid, a.priority, a.assignmentid,
+          a.assignmentcode, a.assignmentname, a.datecreated, a.createdby, a.createdbyname, a.clientpartner,
+          a.clientdept, a.clientoffice, a.clientcompany
+     from dm_vapproval a
+     join dm_documentversion v on v.documentid = a.documentid and v.versionid = a.versionid
+    where not a.istrashed
+      and case upper(left($1, 1))
+            when 'D' then a.sendviapost and not a.sent and upper(coalesce(a.status, '')) in ('COMPLETE', 'APPROVED')
+            when 'S' then a.sent and v.sentdate >= $3::date and v.sentdate < $4::date + 1
+            when 'U' then not a.sent and a.datecreated >= $3::date and a.datecreated < $4::date + 1
+            else false
+          end
+      and (select r.canread from dm_docrights($2, a.documentid) r)
+    order by coalesce(v.sentdate, a.datecreated) desc $$;
+
+create function DM_pGetSecurityGroups()
+returns table("SecurityGroupId" int, "Name" varchar, "Description" varchar, "SuperUser" boolean)
+language sql stable as
+$$ select g.securitygroupid, g.name, null::varchar, g.isadministrator from securitygroup g order by g.name $$;
+
+create function DM_pGetExtraFieldValues(extrafieldid int)
+returns table("ExtraValueID" int, "ExtraFieldID" int, "Value" varchar) language sql stable as
+$$ select cv.categoryvalueid, cv.extrafieldid, cv.categoryvalue from dm_extrafieldcategoryvalue cv
+    where cv.extrafieldid = $1 and cv.isactive order by cv.categoryvalue $$;
+
+-- The extra fields with their data type; mandatory and defaults belong to a cabinet's link, not the field.
+create function DM_pGetAllExtraFieldInfo()
+returns table("ExtraFieldID" int, "FieldName" varchar, "ExtraDataTypeID" int, "DataType" varchar, "IsCategory" boolean,
+              "IsMandatory" boolean, "IsCategoryMultiValue" boolean, "DefaultValueStr" varchar, "DefaultValueId" int)
+language sql stable as
+$$ select f.extrafieldid, f.fieldname, f.datatypeid, f.datatype, f.iscategory, null::boolean, f.ismultiselect,
+          null::varchar, null::int
+     from dm_extrafield f where f.isactive order by f.fieldname $$;
+
+-- A file note header with its document and the status of the document's current version.
+create function DM_pGetFileNote(filenoteheaderid int, includedetails boolean)
+returns table("FileNoteHeaderId" int, "DocumentId" int, "VersionId" int, "Subject" varchar, "Details" text,
+              "RtfDetails" text, "AttachmentList" text, "CreatedBy" int, "CreatedByName" varchar,
+              "DateCreated" timestamp(3), "DocumentStatusId" int)
+language sql stable as
+$$ select h.filenoteheaderid, d.documentid, d.currentversion, h.subject,
+          case when $2 then h.details end, case when $2 then h.rtfdetails end, h.attachmentlist,
+          h.createdby, dm_employeename(h.createdby), h.datecreated, v.documentstatusid
+     from filenoteheader h
+     left join dm_document d on d.filenoteheaderid = h.filenoteheaderid
+     left join dm_documentversion v on v.documentid = d.documentid and v.versionid = d.currentversion
+    where h.filenoteheaderid = $1 $$;
+
+create function DM_pGetMigrationHistory(datemigrated timestamp)
+returns table("DateMigrated" timestamp(3), "SetupInformation" text, "Status" varchar, "NumDocMigrated" int,
+              "NumDocFail" int, "OtherInformation" text)
+language sql stable as
+$$ select h.datemigrated, h.migrationoptions, h.status, h.numdocmigrated, h.numdocfail, h.otherinformation
+     from dm_migrationhistory h where h.datemigrated = $1::timestamp(3) order by h.migrationhistoryid $$;
+
+create function DM_pAddMigrationHistory(datemigrated timestamp, setupinformation text, status varchar,
+    numdocmigrated int, numdocfail int, otherinformation text) returns void language sql as
+$$ insert into dm_migrationhistory (datemigrated, migrationoptions, status, numdocmigrated, numdocfail, otherinformation)
+   values ($1, $2, $3, coalesce($4, 0), coalesce($5, 0), $6) $$;
+
+create function DM_pUpdateMigrationHistory(datemigrated timestamp, status varchar, numdocmigrated int, numdocfail int,
+    otherinformation text) returns void language sql as
+$$ update dm_migrationhistory h
+      set status = $2, numdocmigrated = coalesce($3, 0), numdocfail = coalesce($4, 0), otherinformation = $5,
+          datefinished = localtimestamp
+    where h.datemigrated = $1::timestamp(3) $$;
+
+-- Saves an edited file note: its subject (also its document's title), body and ";" list of linked items.
+create function DM_pUpdateFileNote(filenoteheaderid int, subject varchar, details text, rtfdetails text,
+    attachmentlist text) returns void language sql as
+$$ update filenoteheader h set subject = $2, details = $3, rtfdetails = $4, attachmentlist = $5
+    where h.filenoteheaderid = $1;
+   update dm_document d set title = $2 where d.filenoteheaderid = $1 $$;

@@ -766,7 +766,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemSetCurrentVersion_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.SetCurrentVersion))
+			if (!DMSecurity.HasPermission(DMTask.ContactSetCurrentVersion))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -800,7 +800,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemCheckOut_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.CheckOut))
+			if (!DMSecurity.HasPermission(DMTask.ContactCheckOut))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -823,7 +823,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemCheckIn_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.CheckIn))
+			if (!DMSecurity.HasPermission(DMTask.ContactCheckIn))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -845,7 +845,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemUndoCheckout_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.UndoCheckOut))
+			if (!DMSecurity.HasPermission(DMTask.ContactUndoCheckout))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -878,7 +878,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemExport_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.ExportDocument))
+			if (!DMSecurity.HasPermission(DMTask.ContactExportDocument))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -902,7 +902,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mitemImport_Click(object sender, EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.ImportNewVersion))
+			if (!DMSecurity.HasPermission(DMTask.ContactNewVersion))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -934,7 +934,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void mItemDeleteVer_Click(object sender, System.EventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.DeleteVersion))
+			if (!DMSecurity.HasPermission(DMTask.ContactVersions))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -974,7 +974,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void mItemNewVersion_Click(object sender, System.EventArgs e)
         {
             // Check new task
-            if (!DMSecurity.HasPermission(DMTask.DeleteVersion))
+            if (!DMSecurity.HasPermission(DMTask.ContactVersions))
             {
                 DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
                 return;
@@ -1076,7 +1076,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void SideBarCallBack_Tasks_MakeACopy(Object sender, SideBarEventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.MakeACopy))
+			if (!DMSecurity.HasPermission(DMTask.ContactMakeACopy))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;
@@ -1092,7 +1092,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private void SideBarCallBack_Tasks_MarkAsSent(Object sender, SideBarEventArgs e)
 		{
 			// Check new task
-			if (!DMSecurity.HasPermission(DMTask.MarkAsSent))
+			if (!DMSecurity.HasPermission(DMTask.ContactMarkAsSent))
 			{
 				DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
 				return;

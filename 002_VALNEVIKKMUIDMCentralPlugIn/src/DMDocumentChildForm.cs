@@ -643,19 +643,19 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             switch (origin)
             {
                 case AvailableArea.Contact:
-                    isAvailable = DMSecurity.HasPermission(DMTask.ViewDocumentSingle);
+                    isAvailable = DMSecurity.HasPermission(DMTask.ContactDocumentTab);
                     break;
                 case AvailableArea.Client:
-                    isAvailable = DMSecurity.HasPermission(DMTask.ViewDocumentClient);
+                    isAvailable = DMSecurity.HasPermission(DMTask.ClientDocumentTab);
                     break;
                 case AvailableArea.Employee:
-                    isAvailable = DMSecurity.HasPermission(DMTask.ViewDocumentEmployee);
+                    isAvailable = DMSecurity.HasPermission(DMTask.EmployeeDocumentTab);
                     break;
                 case AvailableArea.Assignment:
-                    isAvailable = DMSecurity.HasPermission(DMTask.ViewDocumentAssignment);
+                    isAvailable = DMSecurity.HasPermission(DMTask.AssignmentDocumentTab);
                     break;
                 case AvailableArea.Job:
-                    isAvailable = DMSecurity.HasPermission(DMTask.ViewJobOrAssignmentDocuments);
+                    isAvailable = DMSecurity.HasPermission(DMTask.AssignmentDocumentTab);
                     break;
                 default:
                     break;
@@ -952,7 +952,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void OnImportDocumentClicked(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ImportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactImportDocument);
             if (hasPermission)
             {
                 Cmd_ImportDocument.Execute(_currentContactId);
@@ -965,7 +965,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void SideBarCallBack_Tasks_FollowUp
             (object sender, SideBarEventArgs e)
         {            
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CreateTasksInCentral);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactFollowUp);
             if (hasPermission)
             {
                 #region Action Task: Follow up
@@ -1021,7 +1021,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void SideBarCallBack_Tasks_Print(object sender, SideBarEventArgs e)
         {
             bool hasPermission = DMSecurity.HasPermission
-                            (DMTask.PrintFile);
+                            (DMTask.ContactPrint);
             if (hasPermission)
             {
                 #region Action Task :Print
@@ -1076,7 +1076,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void SideBarCallBack_Tasks_LinkItems(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.LinkDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactLinkDocument);
             if (hasPermission)
             {
                 #region Action Task :Link
@@ -1118,7 +1118,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void SideBarCallBack_Tasks_MakeACopy(object sender, SideBarEventArgs e)
         {            
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckInCheckOut);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactMakeACopy);
             if (hasPermission)
             {
                 DMContactDocumentsTDSet.DocumentRow row =
@@ -1151,7 +1151,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void SideBarCallBack_Tasks_SendViaEmail(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.SendDocAsAttachment);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactSendviaEmail);
             if (hasPermission)
             {
                 #region Action Task :Send Via Email
@@ -1202,7 +1202,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void SideBarCallBack_Tasks_MarkAsSent(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.MarkAsSentDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactMarkAsSent);
             if (hasPermission)
             {
                 #region Action Task :Mark as sent
@@ -1241,7 +1241,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void SideBarCallBack_Tasks_Properties(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentProps);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactProperties);
             if (hasPermission)
             {
                 ShowSelectedDocumentProperties();                
@@ -1258,7 +1258,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             if (CheckDocTicked())
             {
                 bool hasPermission = DMSecurity.HasPermission
-                                    (DMTask.ExportDocument);
+                                    (DMTask.ContactExportDocument);
                 if (!hasPermission)
                 {
                     DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
@@ -1346,7 +1346,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void SideBarCallBack_Tasks_CheckOut(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.Check_out);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckOut);
             if (hasPermission)
             {
                 Tasks_CheckOut();
@@ -1359,7 +1359,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void SideBarCallBack_Tasks_CheckIn(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckIn);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckIn);
             if (hasPermission)
             {
                 Tasks_CheckIn();
@@ -1372,7 +1372,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void SideBarCallBack_Tasks_UndoCheckOut(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.Undo_Check_Out);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactUndoCheckout);
             if (hasPermission)
             {
                 Tasks_UndoCheckOut();
@@ -1391,7 +1391,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void SideBarCallBack_Tasks_Export(object sender, SideBarEventArgs e)
         {
             
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ExportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactExportDocument);
             if (hasPermission)
             {
                 Tasks_Export();
@@ -1409,7 +1409,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             if (CheckDocTicked())
             {
-                var hasPermission = DMSecurity.HasPermission(DMTask.PublishDocument);
+                var hasPermission = DMSecurity.HasPermission(DMTask.ContactPublishToClientPortal);
                 if (!hasPermission)
                 {
                     DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
@@ -1452,7 +1452,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void SideBarCallBack_Tasks_Versions(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentVersions);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactVersions);
             if (hasPermission)
             {
                 Tasks_Versions();
@@ -1465,7 +1465,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void SideBarCallBack_Tasks_AuditTrail(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewAuditTrail);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactAuditTrail);
             if (hasPermission)
             {
                 Tasks_AuditTrail();                
@@ -2355,7 +2355,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemAuditTrail_Click(object sender, EventArgs e)
         {            
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewAuditTrail);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactAuditTrail);
             if (hasPermission)
             {
                 Tasks_AuditTrail();
@@ -2368,7 +2368,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemCheckOut_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.Check_out);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckOut);
             if (hasPermission)
             {
                 Tasks_CheckOut();
@@ -2381,7 +2381,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemCheckIn_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckIn);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckIn);
             if (hasPermission)
             {
                 Tasks_CheckIn();
@@ -2394,7 +2394,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemUndoCheckout_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.Undo_Check_Out);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactUndoCheckout);
             if (hasPermission)
             {
                 Tasks_UndoCheckOut();
@@ -2412,7 +2412,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemExport_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ExportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactExportDocument);
             if (hasPermission)
             {
                 Tasks_Export();
@@ -2424,7 +2424,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
         private void mItemDocProperties_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentProps);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactProperties);
             if (hasPermission)
             {
                 ShowSelectedDocumentProperties();
@@ -2478,7 +2478,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         private void mItemVersions_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentVersions);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactVersions);
             if (hasPermission)
             {
                 Tasks_Versions();

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
@@ -39,7 +38,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         public bool CheckSecurityPermission(AvailableArea Origin)
         {
-            return DMSecurity.HasPermission(DMTask.AllowAccessEmployeeSettings);
+            return DMSecurity.HasPermission(DMTask.EmployeeSettingsTab);
         }
 
         public void CloseForm(object sender, CSSChildEventArgs e)
@@ -165,7 +164,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             #region Security tab setting
             // Without this permission only the tab is removed. The security checkboxes still hold
             // their loaded values and are saved unchanged.
-            bool isDmAdmin = DMSecurity.HasPermission(DMTask.AllowViewDocSecListByPerson);
+            bool isDmAdmin = DMSecurity.HasPermission(DMTask.EmployeeSecurityTab);
             if (!isDmAdmin)
             {
                 tcEmployeeSettings.TabPages.Remove(tpSecurity);

@@ -270,7 +270,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             // The permission is checked on each click rather than when the side bar is built, so
             // the item is always shown and a user without access gets a warning instead.
-            bool hasDMTaskPermission = DMSecurity.HasPermission(DMTask.AddFollowUp);
+            bool hasDMTaskPermission = DMSecurity.HasPermission(DMTask.ContactFollowUp);
             if (hasDMTaskPermission)
             {
                 // FollowUp Operation

@@ -9,7 +9,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
     using VALNEVIK.CSS;
     using VALNEVIK.CSSInterface;
     using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
-    using VALNEVIK.KM.Lib.Common;
     using VALNEVIK.KM.Lib.Core;
     using VALNEVIK.KM.Lib.Core.Util;
     using VALNEVIK.KM.UI.CommonUI.Common;

@@ -6,7 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Collection;
 using VALNEVIK.KM.Lib.Core.Util;
@@ -550,9 +550,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
                     searchFields = new string[] { TITLE, EXTRAFIELDS };
                 }
 
-                QueryParser parser = new MultiFieldQueryParser(
+                QueryParser parser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_48,
                     searchFields,
-                    new Lucene.Net.Analysis.Standard.StandardAnalyzer());
+                    new Lucene.Net.Analysis.Standard.StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_48));
 
                 Lucene.Net.Search.Query q = parser.Parse(queryString);
 
@@ -1144,7 +1144,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Check out
         private void mItemCheckOut_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckoutDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckOut);
             if (hasPermission)
             {
                 this.Tasks_CheckOut();
@@ -1157,7 +1157,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Check In
         private void mItemCheckIn_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckinDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckIn);
             if (hasPermission)
             {
                 this.Tasks_CheckIn();
@@ -1170,7 +1170,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Undo Check Out
         private void mItemUndoCheckOut_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.UndoCheckOut);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactUndoCheckout);
             if (hasPermission)
             {
                 this.Tasks_UndoCheckOut();
@@ -1188,7 +1188,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Export
         private void mItemExport_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ExportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactExportDocument);
             if (hasPermission)
             {
                 this.Tasks_Export();
@@ -1201,7 +1201,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Versions
         private void mItemVersions_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentVersions);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactVersions);
             if (hasPermission)
             {
                 this.Tasks_Versions();
@@ -1214,7 +1214,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Audit Trail
         private void mItemAuditTrail_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentAuditTrail);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactAuditTrail);
             if (hasPermission)
             {
                 this.Tasks_AuditTrail();
@@ -1227,7 +1227,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         // Context menu - Properties
         private void mItemProperties_Click(object sender, EventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.DocumentProperties);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactProperties);
             if (hasPermission)
             {
                 SearchResult result = this.GetSelectedDocument();
@@ -1318,7 +1318,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         #region Tasks - Single Document
         private void SideBarCallBack_Tasks_CheckOut(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckoutDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckOut);
             if (hasPermission)
             {
                 this.Tasks_CheckOut();
@@ -1330,7 +1330,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_CheckIn(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.CheckinDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactCheckIn);
             if (hasPermission)
             {
                 this.Tasks_CheckIn();
@@ -1342,7 +1342,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_UndoCheckOut(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.UndoCheckOut);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactUndoCheckout);
             if (hasPermission)
             {
                 this.Tasks_UndoCheckOut();
@@ -1358,7 +1358,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_Export(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ExportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactExportDocument);
             if (hasPermission)
             {
                 this.Tasks_Export();
@@ -1370,7 +1370,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_Versions(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentVersions);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactVersions);
             if (hasPermission)
             {
                 this.Tasks_Versions();
@@ -1382,7 +1382,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_AuditTrail(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ViewDocumentAuditTrail);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactAuditTrail);
             if (hasPermission)
             {
                 this.Tasks_AuditTrail();
@@ -1409,7 +1409,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_FollowUp(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.FollowUpDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactFollowUp);
             if (hasPermission)
             {
                 SearchResult result = this.GetSelectedDocument();
@@ -1451,7 +1451,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
         }
         private void SideBarCallBack_Tasks_Print(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.PrintDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactPrint);
             if (hasPermission)
             {
                 if (!CheckDocTicked())
@@ -1502,7 +1502,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_ImportDocument(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ImportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactImportDocument);
             if (hasPermission)
             {
                 VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents.Cmd_ImportDocument.Execute();
@@ -1515,7 +1515,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_LinkItems(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.LinkDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactLinkDocument);
             if (hasPermission)
             {
                 GridEXRow[] rows = gridEX1.GetCheckedRows();
@@ -1549,7 +1549,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_MakeACopy(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.MakeACopy);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactMakeACopy);
             if (hasPermission)
             {
                 SearchResult result = this.GetSelectedDocument();
@@ -1575,7 +1575,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_SendViaEmail(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.SendDocumentViaEmail);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactSendviaEmail);
             if (hasPermission)
             {
                 if (!CheckDocTicked())
@@ -1615,7 +1615,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_MarkAsSent(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.SendDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactSendviaEmail);
             if (hasPermission)
             {
                 if (!CheckDocTicked())
@@ -1652,7 +1652,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
 
         private void SideBarCallBack_Tasks_Properties(object sender, SideBarEventArgs e)
         {
-            bool hasPermission = DMSecurity.HasPermission(DMTask.DocumentProperties);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactProperties);
             if (hasPermission)
             {
                 SearchResult result = this.GetSelectedDocument();
@@ -1685,7 +1685,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
                 return;
             }
             
-            bool hasPermission = DMSecurity.HasPermission(DMTask.ExportDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactExportDocument);
             if (!hasPermission)
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VALNEVIK.AF.Core.BusinessLogic;
-using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.BO.DMBusiness.BusinessServices.Services;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Controls;
@@ -252,7 +250,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgFilestore":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.FilestoreMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpFileStoreTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -269,7 +267,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
                 case "tabpgDocumenttypes":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.DocumenttypesMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpDocumentTypesTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -285,7 +283,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgApplication":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.ApplicationsMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpApplicationsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -301,7 +299,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgEmailSettings":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.EmailSettingsMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpEmailSettingsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -318,7 +316,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 
                 case "tabpgDocumentLocations":
                 {
-                    if (DMSecurity.HasPermission(DMTaskName.DocumentLocationsSetup))
+                    if (DMSecurity.HasPermission(DMTaskName.DMSetUpDocumentLocationsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -334,7 +332,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgAuditTrail":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.AuditTrailMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpAuditTrailSettingsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -350,7 +348,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgDocCatFields":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.DocCategoryFieldsMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DmSetUpDocumentExtraListsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -366,7 +364,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgDocExtraFields":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.DocExtraFieldMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpDocumentExtraFieldsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -382,7 +380,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                   case "tabpgFililngCabinets":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.FilingCabinetsMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpFilingCabinetsTab))
                         {
                             _sbFilingCabSubGroup.Visible = true;
                             linklblBackToWelcome.Visible = true;
@@ -398,7 +396,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                   case "tabpgDocViewExtraFields":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.DocViewExtraFieldsMaintenance))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpDocumentViewTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -414,7 +412,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                   case "tabpgEmployeeSettings":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.EmployeeSettings))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpEmployeeSettingsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;
@@ -430,7 +428,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 case "tabpgDocumentsDefaultSettings":
                     {
-                        if (DMSecurity.HasPermission(DMTaskName.DocumentsDefaultSettings))
+                        if (DMSecurity.HasPermission(DMTaskName.DMSetUpContactDocumentsDefaultsTab))
                         {
                             _sbFilingCabSubGroup.Visible = false;
                             linklblBackToWelcome.Visible = true;

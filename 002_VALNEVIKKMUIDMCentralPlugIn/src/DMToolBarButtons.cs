@@ -3,11 +3,8 @@ using System.Drawing;
 
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.Lib.Scan;
 using VALNEVIK.KM.BO.DMBusiness;
-using VALNEVIK.KM.BO.DMBusiness.Entities;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents;
 

@@ -4,10 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Tab;
-using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.Common.ExtensionMethods;
 using VALNEVIK.CSS;
@@ -28,41 +26,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 {
 	public partial class MailMergeWizard : KMBaseForm
 	{
-		protected VALNEVIKButton btnWizardFinish;
-		protected VALNEVIKButton btnWizardNext;
-		protected VALNEVIKButton btnWizardBack;
-		protected VALNEVIKButton btnWizardCancel;
-		private KMTabControl mainTabControl;
-		private UITabPage tpContactDetails;
-		private DocumentStandardUserControl documentStandardUserControl;
-		private UITabPage tpProfiling;
-		private UIButton btnDeleteExtraField;
-		private UIButton btnAddExtraField;
-		private FlatGrid grdProfiling;
-		private UIComboBox cmbFilingCabinet;
-		private Label lbFilingCabinet;
-		private WizardHeaderControl wizardHeaderControl;
-		private UITabPage tpAddressPrecedence;
-		private UITabPage tpContactPrecedence;
-		private UITabPage tpOptions;
-		private Label lblAddressSelected;
-		private Label lblAddressAvailable;
-		private Label lblContactSelected;
-		private Label lblContactAvailable;
-		private UIRadioButton rbMultipleDocuments;
-		private UIRadioButton rbSingleDocument;
-		private Label lblTitle;
-		private KMEditBox tbTitle;
-		private Label lblAuthor;
-		private KMEditBox tbAuthor;
-		private UICheckBox chkApprovalRequired;
-		protected VALNEVIKButton btnSecurity;
-		private UICheckBox chkSendViaPost;
-
-		private int[] _iContactIds;
-		private DataTable _reportData;
-		private MergeType _mmType;
-
 		protected BePrimaryKey _currentContactId = BePrimaryKey.NULL_PRIMARY_KEY;
 		protected BePrimaryKey _currentClientId = BePrimaryKey.NULL_PRIMARY_KEY;
 		private BePrimaryKey _employeeKey = BePrimaryKey.NULL_PRIMARY_KEY;
@@ -72,39 +35,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		private BePrimaryKey _docStandardKey = BePrimaryKey.NULL_PRIMARY_KEY;
 		private BePrimaryKey _authorKey = BePrimaryKey.NULL_PRIMARY_KEY;
 
-		private bool _bInitialise;
-		private ContactProfile _cpPrimary;
-
-		private bool _bMailCentreHomePage;
-
 		private DMApplication.ApplicationType m_appType = DMApplication.ApplicationType.MAIL_MERGE;
 
 		private FilingCabinetExtraFieldsTDSet _dsExtraFields = new FilingCabinetExtraFieldsTDSet();
 		private FilingCabinetExtraFieldsTDSet _dsExtraFields_Orig = new FilingCabinetExtraFieldsTDSet();
 
-		private CentralEmployee _loggedInEmployeeInfo;
-		private RadioButton optEmail;
-		private RadioButton optWord;
-		private Label lblMergeOption;
-		private UIGroupBox gbEmailTemplate;
-		private EmailTemplatesBrowseControl emailTemplatesBrowseControl;
-		private Label lblEmailTemplate;
-		private RadioButton optMyEmail;
-		private RadioButton optCompanyEmail;
-		private Label lblSendEmailsFrom;
-		private UITabPage tpWelcome;
-		private KMEditBox txtMyEmail;
-		private MailMergeReportInfo _reportInfo;
-		private UIGroupBox gbEmailDetails;
-		private Label lblEmailAuthor;
-		private Label lblEmailSubject;
-		private KMEditBox txtEmailAuthor;
-		private CheckBox chkEmailAttachment;
-
-		private DocumentStandardUserControl emailStandardUserControl;
-
-		private CheckBox chkEmailWordMailMerge;
-		private Label lblSendEmailsTo;
 		private readonly List<int> _validContactIds = new List<int> ();
 
 		public MailMergeWizard(int[] iContactIds, DataTable reportData, MailMergeReportInfo reportInfo, MergeType mmType, bool bMailCentreHomePage)

@@ -135,7 +135,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             // The step codes used here ("Assignment", "Client_FS", "Contact_FS", "Central
             // Contact") must match the lookups in ShowStatus. Otherwise that step's status is
             // never updated.
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.CentralDatabase)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
             {
                 DocMigrateStatusTDSet.StatusInfoRow newStatus;
                 newStatus = _dsStatus.StatusInfo.NewStatusInfoRow();
@@ -276,7 +276,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     statusInfo.NumDocSucess++;
                     break;
  
-                case DMDocMigration.MigrationResult.FileNotFound:
+                case DMDocMigration.MigrationResult.Error:
                     statusInfo.NumDocFailed++;
                     break;
             }
@@ -337,12 +337,12 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     {
                         DoMigrateContactsDoc_FileStore(statusInfo);
                     }
-                    if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.CentralDatabase)
+                    if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                     {
                         DoMigrateDoc_CentralDatabase(statusInfo);
                     }
 
-                    if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AttachOutlook)
+                    if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                     {
                         DoMigrateAODoc(statusInfo);
                     }
@@ -599,7 +599,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
                     DMDocMigration.MigrationResult result = _docMigration.MigrateClientFSDoc(sFileName, fsParentDocInfo, errorCollection);
 
-                    if (result == DMDocMigration.MigrationResult.FileNotFound)
+                    if (result == DMDocMigration.MigrationResult.Error)
                     {
                         _progressForm.WriteMigrationReport(string.Format("Error: {0} ClientID: {1} has invalid DocPath: {2}", DMDocMigration.MERROR_FILE_NOT_FOUND, clientID, sFileName));
                     }
@@ -843,7 +843,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     string sCurDirForDMSetup = dir.Name;
                     // auto create 
                 
-                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Browse_Tree_Folder && _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.CentralDatabase)
+                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView && _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                     {
                         _docMigration.UpdateClientSetupDirInfo(docInfo, nDirLevel, sCurDirForDMSetup);
                     }
@@ -944,7 +944,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     string sCurDirForDMSetup = dir.Name;
                     
                     // auto create
-                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Browse_Tree_Folder && _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.CentralDatabase)
+                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView && _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                     {
                         _docMigration.UpdateContactSetupDirInfo(docInfo, nDirLevel, sCurDirForDMSetup);
                     }

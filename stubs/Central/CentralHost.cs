@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Janus.Windows.ExplorerBar;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.AF.Core.DMAPI;
 using VALNEVIK.CSSInterface;
@@ -567,7 +568,7 @@ namespace VALNEVIK.CSS
                     {
                         if (sideBarItem.CallBack != null)
                         {
-                            sideBarItem.CallBack(owner, new SideBarEventArgs(sideBarItem, e));
+                            sideBarItem.CallBack(owner, new SideBarEventArgs(sideBarItem, new ItemEventArgs(new ExplorerBarItem(sideBarItem.Text))));
                         }
                     });
             }

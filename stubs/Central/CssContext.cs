@@ -114,6 +114,13 @@ namespace VALNEVIK.CSS
             }
         }
 
+        /// <summary>True while a handler of the event is added.</summary>
+        public bool HasHandlers(string category, string eventName)
+        {
+            EventHandler handlers;
+            return _handlers.TryGetValue(category + "/" + eventName, out handlers) && handlers != null;
+        }
+
         /// <summary>Calls every handler of the event; handlers answer through the property bag of e.</summary>
         public void RaiseEvent(string category, string eventName, object sender, FrameworkEventArgs e)
         {

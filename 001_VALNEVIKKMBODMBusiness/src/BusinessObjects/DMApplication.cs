@@ -20,7 +20,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
         public enum ApplicationType
         {
             Excel = 0, Word = 1, Outlook = 2, Central = 3, PowerPoint=4, Other = 5, AdobeReader=6, Image=7, Visio=8,MSProject=9,
-            Unknown=10
+            Unknown=10, Archive=11, MAIL_MERGE=12
         }
 
         public const string APP_NAME_EXCEL = "EXCEL";

@@ -21,6 +21,8 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
         public const string COL_FileName = "FileName";
         public const string COL_DateCreated = "DateCreated";
         public const string COL_CreatedByName = "CreatedByName";
+        public const string COL_CreatedBy = "CreatedBy";
+        public const string COL_Status = "Status";
         public const string COL_DateModified = "DateModified";
         public const string COL_CheckedOutBy = "CheckedOutBy";
         public const string COL_CheckedOutByName = "CheckedOutByName";
@@ -98,6 +100,8 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
                     new DataColumnMapping(COL_FileName, COL_FileName),
                     new DataColumnMapping(COL_DateCreated, COL_DateCreated),
                     new DataColumnMapping(COL_CreatedByName, COL_CreatedByName),
+                    new DataColumnMapping(COL_CreatedBy, COL_CreatedBy),
+                    new DataColumnMapping(COL_Status, COL_Status),
                     new DataColumnMapping(COL_DateModified, COL_DateModified),
                     new DataColumnMapping(COL_CheckedOutBy, COL_CheckedOutBy),
                     new DataColumnMapping(COL_CheckedOutByName, COL_CheckedOutByName),
@@ -121,6 +125,8 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
             private DataColumn columnFileName;
             private DataColumn columnDateCreated;
             private DataColumn columnCreatedByName;
+            private DataColumn columnCreatedBy;
+            private DataColumn columnStatus;
             private DataColumn columnDateModified;
             private DataColumn columnCheckedOutBy;
             private DataColumn columnCheckedOutByName;
@@ -157,6 +163,16 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
             public DataColumn DateCreatedColumn
             {
                 get { return this.columnDateCreated; }
+            }
+
+            public DataColumn CreatedByColumn
+            {
+                get { return this.columnCreatedBy; }
+            }
+
+            public DataColumn StatusColumn
+            {
+                get { return this.columnStatus; }
             }
 
             public DataColumn CreatedByNameColumn
@@ -263,6 +279,8 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
                 this.columnFileName = base.Columns[COL_FileName];
                 this.columnDateCreated = base.Columns[COL_DateCreated];
                 this.columnCreatedByName = base.Columns[COL_CreatedByName];
+                this.columnCreatedBy = base.Columns[COL_CreatedBy];
+                this.columnStatus = base.Columns[COL_Status];
                 this.columnDateModified = base.Columns[COL_DateModified];
                 this.columnCheckedOutBy = base.Columns[COL_CheckedOutBy];
                 this.columnCheckedOutByName = base.Columns[COL_CheckedOutByName];
@@ -288,6 +306,10 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
                 base.Columns.Add(this.columnDateCreated);
                 this.columnCreatedByName = new DataColumn(COL_CreatedByName, typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCreatedByName);
+                this.columnCreatedBy = new DataColumn(COL_CreatedBy, typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnCreatedBy);
+                this.columnStatus = new DataColumn(COL_Status, typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnStatus);
                 this.columnDateModified = new DataColumn(COL_DateModified, typeof(DateTime), null, MappingType.Element);
                 base.Columns.Add(this.columnDateModified);
                 this.columnCheckedOutBy = new DataColumn(COL_CheckedOutBy, typeof(int), null, MappingType.Element);
@@ -378,6 +400,38 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet
                     }
                 }
                 set { this[this.tableVersion.DateCreatedColumn] = value; }
+            }
+
+            public int CreatedBy
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableVersion.CreatedByColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'CreatedBy' in table 'Version' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableVersion.CreatedByColumn] = value; }
+            }
+
+            public string Status
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableVersion.StatusColumn];
+                    }
+                    catch (InvalidCastException e)
+                    {
+                        throw new StrongTypingException("The value for column 'Status' in table 'Version' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableVersion.StatusColumn] = value; }
             }
 
             public string CreatedByName

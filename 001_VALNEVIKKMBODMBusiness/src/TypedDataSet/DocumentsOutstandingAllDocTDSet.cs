@@ -70,6 +70,40 @@ namespace VALNEVIK.KM.BO.DMBusiness.TypedDataSet {
         public const string COL_ClientOffice            = "ClientOffice";
         public const string COL_ClientCompany          = "ClientCompany";
 
+        // Grid column keys of the list (the key of each grid column is its column name).
+        public const string ApprovalDetailIdKey = COL_ApprovalDetailId;
+        public const string ApprovalHeaderIdKey = COL_ApprovalHeaderId;
+        public const string DocumentIdKey = COL_DocumentId;
+        public const string VersionIdKey = COL_VersionId;
+        public const string StatusKey = COL_Status;
+        public const string RequestedByEmailKey = COL_RequestedByEmail;
+        public const string RequestedByNameKey = COL_RequestedByName;
+        public const string SubjectKey = COL_Subject;
+        public const string ContactNameKey = COL_ContactName;
+        public const string DueDateKey = COL_DueDate;
+        public const string PriorityIdKey = COL_PriorityId;
+        public const string PriorityKey = COL_Priority;
+        public const string TitleKey = COL_Title;
+        public const string ApproverEmailKey = COL_ApproverEmail;
+        public const string ApproverNameKey = COL_ApproverName;
+        public const string ApplicationTypeNameKey = COL_ApplicationTypeName;
+        public const string DateCreatedKey = COL_DateCreated;
+        public const string CreatedByNameKey = COL_CreatedByName;
+        public const string AssignmentNameKey = COL_AssignmentName;
+        public const string SendViaPostKey = COL_SendViaPost;
+        public const string IsApprovalRequiredKey = COL_IsApprovalRequired;
+        public const string CheckedOutByKey = COL_CheckedOutBy;
+        public const string CheckedOutByNameKey = COL_CheckedOutByName;
+        public const string CheckedOutTimeKey = COL_CheckedOutTime;
+        public const string CheckedOutMachineKey = COL_CheckedOutMachine;
+        public const string CheckedOutLocationKey = COL_CheckedOutLocation;
+        public const string AuthorNameKey = COL_AuthorName;
+        public const string LinkStatusKey = COL_LinkStatus;
+        public const string ClientPartnerKey = COL_ClientPartner;
+        public const string ClientDeptKey = COL_ClientDept;
+        public const string ClientOfficeKey = COL_ClientOffice;
+        public const string ClientCompanyKey = COL_ClientCompany;
+
 
         /// <summary>
         /// Cached reference to the typed table in Tables. InitClass sets it, and InitVars refreshes

@@ -5,19 +5,14 @@ using System.Data;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.BO.DMBusiness;
-using VALNEVIK.KM.BO.DMBusiness.Entities;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
-using VALNEVIK.KM.Lib.DataProvider;
 using VALNEVIK.CSS;
-using VALNEVIK.CSS.Interfaces.Contacts;
-using VALNEVIK.KM.BO.DMBusiness.Enum;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Utilities;
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
 {
     /// <summary>
@@ -46,7 +41,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
         {
             // The wizard needs the mail-merge permission even though the sidebar item only appears
             // when the licence is held.
-            bool isDMLicenceAcquire = DMSecurity.HasPermission(DMTask.MailMergeRun);
+            bool isDMLicenceAcquire = DMSecurity.HasPermission(DMTask.MailMergeWizard);
 
             if (!isDMLicenceAcquire)
             {

@@ -114,7 +114,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
                 // This item is added to the menu whatever the user's rights, so permission is
                 // checked at click time.
                 case "mnuIntranet":
-                    bool isIntranetAllowed = DMSecurity.HasPermission(DMTask.EnterIntranetUtility);
+                    bool isIntranetAllowed = DMSecurity.HasPermission(DMTask.IntranetAdminMenu);
 
                     if (isIntranetAllowed)
                     {
@@ -143,7 +143,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
                 // All three maintenance items show the same warning when the permission is
                 // missing.
                 case "mnuGlobalSettings":
-                    bool isGlobalSettingsAllowed = DMSecurity.HasPermission(DMTask.GlobalSettings);
+                    bool isGlobalSettingsAllowed = DMSecurity.HasPermission(DMTask.DocumentManagerSetupMenu);
 
                     if (isGlobalSettingsAllowed)
                     {
@@ -158,7 +158,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
                     break;
 
                 case "mnuDMDocumentMigration":
-                    bool isMigrationAllowed = DMSecurity.HasPermission(DMTask.DocumentMigrationFullTextIndexingAndTagging);
+                    bool isMigrationAllowed = DMSecurity.HasPermission(DMTask.DocumentMigrationMenu);
 
                     if (isMigrationAllowed)
                     {

@@ -5,11 +5,8 @@ using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.CommonUI.Components;
 using System.Drawing;
 using VALNEVIK.KM.UI.CommonUI.Util;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Notifier.Documents.FindDocument;
 using System.Windows.Forms;
 using VALNEVIK.KM.UI.CommonUI.Services;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Notifier.ActionItems.TaskForm;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Notifier.ActionItems;
 using VALNEVIK.KM.UI.CommonUI.Forms.ActionItem;
 using VALNEVIK.KM.UI.CommonUI.Forms.Document.DocumentView;
 using VALNEVIK.KM.UI.CommonUI.Forms;
@@ -17,7 +14,6 @@ using VALNEVIK.KM.UI.CommonUI.Forms.Document;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents;
 using VALNEVIK.KM.UI.CommonUI.FileStoreServices;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.UI.DMCentralPlugIn.CentralWS;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.Lib.Core.Util;
 
@@ -122,7 +118,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
                 string docTypeName = docTypeAction.Remove(0, (Properties.Resources.Add + ' ').Length);
 
                 // No permission check is made here; only the import path checks
-                // DMTask.AddDocument.
+                // DMTask.ContactImportDocument.
                 Cmd_AddDocument.Execute(docTypeName, GetCurrentContactId(), GetCurrentAssignmentId());
             }
         }
@@ -130,7 +126,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Classes
         private void OnImportDocument(object sender, SideBarEventArgs e)
         {
             //Check for permission#23511
-            bool hasPermission = DMSecurity.HasPermission(DMTask.AddDocument);
+            bool hasPermission = DMSecurity.HasPermission(DMTask.ContactImportDocument);
             if (hasPermission == false)
             {
                 DMMessageBox.ShowWarningMessage(VALNEVIK.KM.UI.DMCentralPlugIn.Properties.Resources.MSG_NoAccessToDMTask);

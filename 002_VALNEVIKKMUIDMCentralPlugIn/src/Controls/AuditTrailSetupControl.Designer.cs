@@ -11,7 +11,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
     using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
     using VALNEVIK.KM.Lib.Core.Util;
     using VALNEVIK.KM.UI.CommonUI;
-    using VALNEVIK.KM.UI.DMCentralPlugIn.Process;
 
     public class AuditTrailSetupControl : UserControl
     {
@@ -138,7 +137,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
         public void LoadData()
         {
-        _auditTrail = new DMAuditTrail(DMAuditTrail.SettingMode.UserSetting);
+        _auditTrail = new DMAuditTrail(DMAuditTrail.SettingMode.All);
 
           try
           {

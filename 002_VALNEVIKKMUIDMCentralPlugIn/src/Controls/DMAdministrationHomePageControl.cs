@@ -1203,7 +1203,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private void mItemAddNewToDo_Click(object sender, EventArgs e)
 		{
 			//Check permission
-			bool doAccessGrantted = DMSecurity.HasPermission(DMTask.TASK_TYPE_ID);
+			bool doAccessGrantted = DMSecurity.HasPermission(DMTask.ContactFollowUp);
 			if (doAccessGrantted)
 			{
 				DocumentsCheckOutAllTDSet.tDocListCheckedOutAllRow rowDoc = GetSelectedDocumentDataRow();
@@ -1781,7 +1781,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private void mItemOSAddNewToDo_Click(object sender, EventArgs e)
 		{
 			//Check permission
-			bool doAccessGrantted = DMSecurity.HasPermission(DMTask.TASK_TYPE_ID);
+			bool doAccessGrantted = DMSecurity.HasPermission(DMTask.ContactFollowUp);
 			if (doAccessGrantted)
 			{
 				DocumentsOutstandingAllDocTDSet.tAllOutstandingDocRow rowDoc = GetSelectedOutstandingDocumentDataRow();

@@ -2126,7 +2126,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemAuditTrail_Click(object sender, System.EventArgs e)
         {
             //check whether user has the required permission.
-            if (!DMSecurity.HasPermission(DMTask.ViewDocumentAuditTrail))
+            if (!DMSecurity.HasPermission(DMTask.ContactAuditTrail))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -2174,7 +2174,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mitemVersions_Click(object sender, System.EventArgs e)
         {
             //check whether user has the required permission.
-            if (!DMSecurity.HasPermission(DMTask.ViewDocumentVersions))
+            if (!DMSecurity.HasPermission(DMTask.ContactVersions))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -2192,7 +2192,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemProperties_Click(object sender, System.EventArgs e)
         {
             //check whether user has the required permission.
-            if (!DMSecurity.HasPermission(DMTask.ViewDocumentProperties))
+            if (!DMSecurity.HasPermission(DMTask.ContactProperties))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -2279,7 +2279,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemAddNewToDo_Click(object sender, System.EventArgs e)
         {
            
-            bool isEnabled = DMSecurity.HasPermission(DMTask.AddToToDoList);
+            bool isEnabled = DMSecurity.HasPermission(DMTask.ContactFollowUp);
 
             if (isEnabled)
             {
@@ -2818,7 +2818,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void btnPrint_Click(object sender, System.EventArgs e)
         {
             //check for permission - this is a direct call
-            bool isEnabled = DMSecurity.HasPermission(DMTask.PrintDocument);
+            bool isEnabled = DMSecurity.HasPermission(DMTask.ContactPrint);
 
             if (!isEnabled)
             {
@@ -2882,7 +2882,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
         private void btnLinkDoc_Click(object sender, System.EventArgs e)
         {
-            bool isEnabled = DMSecurity.HasPermission(DMTask.LinkDocument);
+            bool isEnabled = DMSecurity.HasPermission(DMTask.ContactLinkDocument);
 
             if (!isEnabled)
             {

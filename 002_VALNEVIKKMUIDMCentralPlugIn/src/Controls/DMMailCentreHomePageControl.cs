@@ -873,7 +873,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemAuditTrail_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.ViewAuditHistory))
+            if (!DMSecurity.HasPermission(DMTask.ContactAuditTrail))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -890,7 +890,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemVersions_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.ViewVersionHistory))
+            if (!DMSecurity.HasPermission(DMTask.ContactVersions))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -911,7 +911,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemProperties_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.ViewDocumentProperties))
+            if (!DMSecurity.HasPermission(DMTask.ContactProperties))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -948,7 +948,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         /// </summary>
         private void mItemAddNewToDo_Click(object sender, EventArgs e)
         {
-            if (DMSecurity.HasPermission(DMTask.CreateFollowupTask))
+            if (DMSecurity.HasPermission(DMTask.ContactFollowUp))
             {
                 MailCentreTDSet.MailCentreRow row = GetSelectedDocumentDataRow();
                 if (row != null)
@@ -1004,7 +1004,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void btnMarkAsSent_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.DMB_MarkAsSent))
+            if (!DMSecurity.HasPermission(DMTask.ContactMarkAsSent))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -1044,7 +1044,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.DMB_PrintDocument))
+            if (!DMSecurity.HasPermission(DMTask.ContactPrint))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;
@@ -1102,7 +1102,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void btnLinkDoc_Click(object sender, EventArgs e)
         {
             // Check permission
-            if (!DMSecurity.HasPermission(DMTask.DMB_LinkDocument))
+            if (!DMSecurity.HasPermission(DMTask.ContactLinkDocument))
             {
                 DMMessageBox.ShowWarningMessage(Resources.MSG_NoAccessToDMTask);
                 return;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VALNEVIK.KM.Core.Services;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents;
 using System.Xml;

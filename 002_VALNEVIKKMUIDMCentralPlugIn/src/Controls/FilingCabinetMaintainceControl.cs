@@ -774,7 +774,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
             m_unlinkedFields.Remove(fieldInfo.ExtraFieldID);
 
           // Add the field to ExtraField View.
-          if (!msgDone && view.AppendExtraFieldToView(fieldInfo.ExtraFieldID) == ExtraFieldViewTDSet.AddExtraFieldResult.ERROR_VIEW_COLUMN_OUT_OF_RANGE)
+          if (!msgDone && view.AppendExtraFieldToView(fieldInfo.ExtraFieldID) == ExtraFieldViewTDSet.AddExtraFieldResult.Not_Added_Max_Limit_Reached)
           {
             msgDone = true;
             DMMessageBox.ShowMessage(Resources.MSG_ExtraFieldView_ReachLimit);

@@ -13,7 +13,6 @@ using VALNEVIK.KM.UI.CommonUI.form.DMCentralPlugIn;
 using VALNEVIK.KM.UI.CommonUI.form.DocumentManagerForm;
 using VALNEVIK.KM.UI.CommonUI.UI.ActiveDockDN.IntranetHost;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
-using VALNEVIK.KM.UI.Preference;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 {
@@ -587,7 +586,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
 				if (rbMandatory.Checked) GlobalSettings.SaveDraftEmail = DMGlobalSettings.SaveDraftEmailOption.Mandatory;
 				else if (rbOptional.Checked) GlobalSettings.SaveDraftEmail = DMGlobalSettings.SaveDraftEmailOption.Optional;
-				else GlobalSettings.SaveDraftEmail = DMGlobalSettings.SaveDraftEmailOption.NotApplicable;
+				else GlobalSettings.SaveDraftEmail = DMGlobalSettings.SaveDraftEmailOption.None;
 				
 				// SelectedValue holds the type's id (see PopulateEmailDocumentTypes), so the id is
 				// stored, not the name.
@@ -605,7 +604,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 				}
 				else
 				{
-					GlobalSettings.DefaultEmailAttachmentType = EmailAttachmentType.Reference;
+					GlobalSettings.DefaultEmailAttachmentType = EmailAttachmentType.Link;
 				}
 				boResult = GlobalSettings.SaveEmailSettings();
 			}

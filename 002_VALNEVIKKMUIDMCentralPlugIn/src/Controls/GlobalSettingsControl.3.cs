@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
-using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.CSS;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
@@ -15,7 +13,6 @@ using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
-using VALNEVIK.KM.UI.Implementation;
 using System.Collections;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
@@ -696,27 +693,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         #endregion
 
         #region WizardFunction
-
-        /// <summary>
-        /// Default (-1) stands for a tab name GetCurPage does not know.
-        /// </summary>
-        enum SetupPages
-        {
-            Default = -1, 
-            Welcome = 0,
-            FileStore,
-            DocType,
-            Applications,
-            EmailSettings,
-            DocLocations,
-            AuditTrail,
-            DocCategoryFields,
-            FilingCabinets,
-            DocExtraFields,
-            DocViewExtraFields,
-            EmployeeSettings,
-            DocumentsDefaultSettings
-        }
 
         private void tcGlobalSettings_SelectedTabChanged(object sender, Janus.Windows.UI.Tab.TabEventArgs e)
         {

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.Lib.Core.Security;
 using VALNEVIK.KM.UI.CommonUI.Components;
-using VALNEVIK.KM.UI.DMCentralPlugIn.CentralWS;
 using Janus.Windows.UI.Tab;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls

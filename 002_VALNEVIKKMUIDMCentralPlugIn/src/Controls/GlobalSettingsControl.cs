@@ -2,20 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.StatusBar;
 using VALNEVIK.KM.UI.CommonUI.Components;
-using VALNEVIK.KM.FileStore.FileStoreServer.ExtraInterface;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.Lib.FileStore;
-using VALNEVIK.KM.Lib.FileStore.FileStoreProperties;
-using VALNEVIK.KM.Lib.Data;
 using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.BO.DMBusiness;
-using VALNEVIK.KM.BO.DMBusiness.BusinessLogic;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Components.Emails;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Components.WelcomeTab;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Forms;
 
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
@@ -205,11 +197,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			rbNone.Checked = (GlobalSettings.SaveDraftEmail == DMGlobalSettings.SaveDraftEmailOption.None);
 
             //Default email attachment option
-            if (GlobalSettings.DefaultEmailAttachmentType == EmailAttachmentType.AS_DOCUMENT)
+            if (GlobalSettings.DefaultEmailAttachmentType == EmailAttachmentType.Document)
             {
                 rbEmailAttachmentAsDocument.Checked = true;
             }
-            else if (GlobalSettings.DefaultEmailAttachmentType == EmailAttachmentType.BASE_ON_TEAM_EMAIL_SETTING)
+            else if (GlobalSettings.DefaultEmailAttachmentType == EmailAttachmentType.BasedOnTeamEmail)
             {
                 rbEmailAttachmentBasedOnTeamEmail.Checked = true;
             }

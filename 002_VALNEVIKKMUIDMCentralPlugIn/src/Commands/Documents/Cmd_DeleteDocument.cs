@@ -1,21 +1,10 @@
 using System.Windows.Forms;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.StartupSettings;
 using VALNEVIK.KM.Lib.Core.Util;
-using Mos.MemberAccess.Interfaces;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.BO.DMBusiness.BusinessObjects.Search;
-using VALNEVIK.KM.BO.DMBusiness.Interface;
-using VALNEVIK.KM.Lib.Core.Constant;
-using VALNEVIK.KM.MailMerge;
-using VALNEVIK.KM.MailMerge.TemplateInformation;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Tasks;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 using VALNEVIK.KM.Lib.FileStore;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Util;
-using VALNEVIK.KM.Lib.CommonUI.Util;
-using VALNEVIK.KM.StartupSettings.Settings;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents
 {

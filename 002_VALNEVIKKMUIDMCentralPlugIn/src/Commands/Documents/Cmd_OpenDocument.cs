@@ -6,7 +6,6 @@ using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
-using VALNEVIK.AF.Core.CommonControls;
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents
 {
     /// <summary>

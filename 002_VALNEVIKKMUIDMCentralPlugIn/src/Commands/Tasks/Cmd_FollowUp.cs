@@ -1,9 +1,6 @@
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Util;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
-using VALNEVIK.KM.MailMerge;
-using VALNEVIK.KM.MailMerge.TemplateInformation;
 using VALNEVIK.KM.Lib.FileStore;
 using System.Windows.Forms;
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Tasks

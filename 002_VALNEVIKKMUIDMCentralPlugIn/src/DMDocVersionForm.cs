@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using VALNEVIK.CSS;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
 
@@ -17,7 +16,7 @@ using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
-using VALNEVIK.KM.UI.CommonUI.DM.Commands;
+using Documents = VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn

@@ -10,7 +10,6 @@ using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 using VALNEVIK.CSSInterface;
@@ -46,13 +45,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 SaveWelcomePage();
                 // The welcome choice picks one of two option pages. SingleView matches neither
                 // branch, so with that choice the wizard stays on the welcome page.
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                 {
                     // This option page is only reached in Viztopia mode; its settings lead on to
                     // the job, client or contact setup pages.
                     mainTabControl.SelectedTab = tpDocMigrationOption_VPM;
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AccountantsOffice)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     mainTabControl.SelectedTab = tpDocMigrationOption_DirStruct;
                 }
@@ -68,7 +67,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 // When the documents tab is not in Viztopia view, the job, client and contact
                 // setup pages are skipped and the wizard goes straight to the additional details
                 // page.
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia)
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
                 {
                     // The setup pages come in a fixed order: jobs first, then clients, then
                     // contacts. The first selected kind decides the next page. If none is selected
@@ -121,7 +120,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                     else
                     {
-                        if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AccountantsOffice)
+                        if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                         {
                             mainTabControl.SelectedTab = tpClientDocSetup;
                         }
@@ -139,7 +138,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 // The page after the job page depends on which of the client and contact
                 // migrations were chosen; with neither, the wizard goes on to the additional
                 // details page.
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                 {
                     if (_docMigration.IsMigrate_Clients_Doc)
                     {
@@ -169,11 +168,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 // Viztopia and DirectoryView check the client mapping on a validation page before
                 // moving on. AccountantsOffice has no contact pages, so it goes straight to the
                 // additional details page.
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     mainTabControl.SelectedTab = tpClientDocValidation;
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AccountantsOffice)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     mainTabControl.SelectedTab = tpAdditionalDetail;
                 }
@@ -188,7 +187,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 SaveClientDocValidationPage();
                 // After the client check, contacts follow only when they were chosen; otherwise
                 // the wizard moves to the additional details page.
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     if (_docMigration.IsMigrate_Contacts_Doc)
                     {
@@ -210,7 +209,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 SaveContactDocSetupPage();
                 // Only Viztopia and DirectoryView reach the contact pages, and every contact setup
                 // page is followed by its own validation page.
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     mainTabControl.SelectedTab = tpContactDocValidation;
                 }
@@ -223,7 +222,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             else if (mainTabControl.SelectedTab == tpContactDocValidation)
             {
                 SaveContactDocValidationPage();
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     mainTabControl.SelectedTab = tpAdditionalDetail;
                 }
@@ -282,7 +281,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 // them. The contact mapping is saved only for a directory structure with contacts
                 // selected.
                 SaveClientDirMapping();
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoryView && chkOption_Contacts_DirStruct.Checked)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure && chkOption_Contacts_DirStruct.Checked)
                 {
                     SaveContactDirectoryMapping();
                 }
@@ -342,13 +341,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void SaveWelcomePage()
         {
             if(radViztopia.Checked)
-                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.Viztopia;
+                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.VPM;
             else if(radAO.Checked)
-                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.AccountantsOffice;
+                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.AO;
             else if(radSingleView.Checked)
                 _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.SingleView;
             else if(radDirectoryStructure.Checked)
-                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.DirectoryView;
+                _docMigration.DocManagementMode = DMDocMigration.DocumentManagementMode.DirStructure;
 
             // The path is trimmed so the value stored matches the one checked by
             // ValidateWelcomePage.
@@ -384,7 +383,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             //If Accountant Office:
             //Check for client table
             //If not found, show an error.
-            if(_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AccountantsOffice || radAO.Checked)
+            if(_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO || radAO.Checked)
             {   
                 string AOClientTablePath = string.Empty;
                 // get Accountant Office path
@@ -447,7 +446,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             // This runs on every visit, before the one-time reset check, so the job options stay
             // hidden in SingleView even after the page has been set up.
-            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.SingleView)
+            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
             {
                 chkOption_Assignment.Checked = false;
                 chkOption_Assignment.Visible = false;
@@ -466,13 +465,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             chkOption_Clients.Checked          = true;
             chkOption_Contacts.Checked         = true;
 
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.Viztopia)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
             {
                 string documentCreationRule = string.Empty;
 
                 // The job filing rule and its options apply only when the documents tab is in
                 // Viztopia view.
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia)
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
                 {
                     documentCreationRule = CentralConfiguration.GetConfigurationValue("DocumentCreationAssignment");
                     lbDirSettingRule_Assignment.Text = Central.Instance.IsAoMode
@@ -535,7 +534,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             _docMigration.DefaultCentralFilingCabinet        = DefaulCentral_FilingCabinetKey;
             // In SingleView with Viztopia chosen, the client default cabinet is the same as the
             // central one, since the client setup has no separate choice here.
-            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.SingleView)
+            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
             {
                 if (radViztopia.Checked)
                 {
@@ -682,7 +681,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             _docMigration.IsMigrate_VPM_Assignments_Doc  = false;
             // In AccountantsOffice mode the flags stay false whatever the hidden checkboxes show,
             // which is why the routing uses the mode rather than the flags.
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AccountantsOffice)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
             {
                 _docMigration.IsMigrate_Clients_Doc = false;
                 _docMigration.IsMigrate_Contacts_Doc = false;

@@ -5,16 +5,11 @@ using System.Collections;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Components;
-using VALNEVIK.KM.UI.CommonUI.Controls;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.Lib.Core.Exceptions;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.AF.Core.BusinessLogic;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn
@@ -58,7 +53,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             // In DocumentSetup mode the start path and client code come from central configuration
             // and a default level layout is built; any saved mapping profile is not loaded in this
             // mode.
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentSetup)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
             {
                 startupPath = CentralConfiguration.GetConfigurationValue("DocumentCreationStartUpPath");
                 string clientCode = CentralConfiguration.GetConfigurationValue("DocumentCreationClient");
@@ -73,7 +68,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 lbSpecifyDirLevelBelow.Text = DMCentralPlugIn.Properties.Resources.DocMigrationWiz_Caption_Specify_Sub_Level;
                 btnClientPreviewDir.Visible = true;
 
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AttachmentOnly)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     lbStartLocation.Visible = false;
                     tbClientStartLocation.Visible = false;
@@ -128,7 +123,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             
             // The start folder is required and must exist only in DocumentManagement mode; the
             // contact page checks it in every mode.
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentManagement)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
             {
                 if (startLocation == string.Empty)
                 {
@@ -172,7 +167,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 GridEXColumn colDirFilingInfo = gridClientDirLevel.RootTable.Columns["DirFilingInfo"];
                 colDirFilingInfo.HasValueList = true;
 
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentManagement)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     colDirFilingInfo.ValueList.Add(new GridEXValueListItem("Client Code", "Client Code"));
                     colDirFilingInfo.ValueList.Add(new GridEXValueListItem("Client Name", "Client Name"));
@@ -180,7 +175,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
                 colDirFilingInfo.ValueList.Add(new GridEXValueListItem("Assignment Type", "Assignment Type"));
 
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentManagement)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     colDirFilingInfo.ValueList.Add(new GridEXValueListItem("Partner Name", "Partner Name"));
                 }
@@ -196,7 +191,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 // "None" is listed first so a level can be left unmapped.
                 colMapToDMField.ValueList.Add(new GridEXValueListItem("None", "None"));
 
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentManagement)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     colMapToDMField.ValueList.Add(new GridEXValueListItem("Client Code", "Client Code"));
                     colMapToDMField.ValueList.Add(new GridEXValueListItem("Client Name", "Client Name"));
@@ -650,7 +645,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
             string startupPath = string.Empty;
 
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentSetup)
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
             {
                 startupPath = CentralConfiguration.GetConfigurationValue("DocumentCreationStartUpPath");
                 string contactCode = CentralConfiguration.GetConfigurationValue("DocumentCreationContact");
@@ -658,7 +653,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
 
             //If contact details is stored in a different directory structure
-            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DocumentManagement 
+            if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure 
                 && chkOption_Contacts_DirStruct.Checked)
             {
                 BePrimaryKey filingCabinetKey = new BePrimaryKey(2);

@@ -6,15 +6,12 @@ using System.Text;
 using System.IO;
 using System.Xml;
 using Janus.Windows.GridEX;
-using DAL;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
-using VALNEVIK.KM.UI.CommonUI.Common.Utils;
 
 #endregion
 
@@ -71,7 +68,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         /// </summary>
         private void ResetFilingCabinetExtraValuePage()
         {                        
-            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                 _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
             {
                 _docMigration.FilingCabinetExtraValueMappingSet.InitMappingDataForSelectedId(_dsFilingCabinet, DefaulCentral_FilingCabinetKey.ToInt());
@@ -248,7 +245,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
                     if (filingCabinetExtraFieldHasMapping == false)
                     {
-                        if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+                        if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                             _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                         {
                             // Only allow one target FC in ViewPoint filing.
@@ -273,7 +270,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 if (filingCabinetExtraFieldHasMapping == false)
                 {
                     // If filing cabinet extra field data mapping is not initialised.
-                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                        _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                     {
                         // Only allow one target FC in ViewPoint filing
@@ -334,7 +331,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
 
             // default target filing cabinet
-            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+            if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                 radViztopia.Checked)
             {
                 AppendConfirmationText(string.Format("Selected Filing Cabinet: " + _dsFilingCabinet.GetFilingCabinetName(_docMigration.DefaultCentralFilingCabinet)));
@@ -380,7 +377,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             {
                 // The startup location and heading are shown only in Viztopia view when the
                 // Viztopia option is not checked.
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                     radViztopia.Checked == false)
                 {
                     AppendConfirmationText("Client documents startup location: " + _docMigration.DocumentStartUpLocation_Client);
@@ -448,8 +445,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
                 // Adds a blank separator line except in Viztopia view with the Viztopia option
                 // checked.
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Standard ||
-                   (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia && radViztopia.Checked == false))
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DocumentView ||
+                   (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView && radViztopia.Checked == false))
                 {
                     AppendConfirmationText(string.Empty);
                 }
@@ -459,7 +456,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             if (_docMigration.IsMigrate_Contacts_Doc)
             {
                 // Same rules as the client section, using the contact level mapping data.
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia &&
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView &&
                     radViztopia.Checked == false)
                 {
                     AppendConfirmationText("Contact documents startup location: " + _docMigration.DocumentStartUpLocation_Contact);
@@ -517,8 +514,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 }
 
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Standard ||
-                   (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.Viztopia && radViztopia.Checked == false))
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DocumentView ||
+                   (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView && radViztopia.Checked == false))
                 {
                     AppendConfirmationText(string.Empty);
                 }

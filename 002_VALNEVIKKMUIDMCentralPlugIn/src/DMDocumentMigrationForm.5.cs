@@ -9,27 +9,14 @@ using Janus.Windows.GridEX;
 using Janus.Windows.ExplorerBar;
 
 using VALNEVIK.CSSInterface;
-using VALNEVIK.CSS.WinClient.Common;
-using VALNEVIK.CSS.WinClient.Components;
-using VALNEVIK.CSS.WinClient.Integration;
-using VALNEVIK.CSS.WinClient.Shared;
-using VALNEVIK.TecX.DataUtility;
-using VALNEVIK.TecX.DataUtility.Blocks;
-using VALNEVIK.TecX.Validator;
-using VALNEVIK.TecX.DataUtility.BusinessObject;
-using VALNEVIK.CSS.WinClient;
 
 
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.Lib.Core.BusinessObject;
-using VALNEVIK.KM.Lib.Core.Components;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.BO.DMBusiness;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
-using VALNEVIK.KM.BO.DMBusiness.Validator;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Util;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn
 {

@@ -3,8 +3,6 @@ using System.Collections;
 using VALNEVIK.KM.Lib.Core;
 using System.Windows.Forms;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;

@@ -7,23 +7,14 @@ using Janus.Windows.UI.Tab;
 
 using VALNEVIK.CSSInterface;
 
-using VALNEVIK.KM.Lib.Core.Business.Entity;
-using VALNEVIK.KM.Lib.Core.Business.RuleEngine;
-using VALNEVIK.KM.Lib.Core.DataObject;
-using VALNEVIK.KM.Lib.Core.Ioc;
-using VALNEVIK.KM.Lib.Core.UI;
 using VALNEVIK.KM.Lib.Core.Util;
 
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.CommonUI.Components;
-using VALNEVIK.KM.UI.CommonUI.Login;
 
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.BO.DMBusiness.DateInverval;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 
-using VALNEVIK.KM.UI.CommonUI.Dialogs;
-using VALNEVIK.KM.Lib.Core.Util.ConfigFile;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn
@@ -279,7 +270,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 sCaption = Properties.Resources.DocMigrationWiz_Caption_SelectDocTypePage;
                 sDescription = Properties.Resources.DocMigrationWiz_Description_SelectDocTypePage;
 
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.VaultAndClientDir)
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
                 {
                     sDescription = Central.Instance.IsAoMode
                         ? Properties.Resources.strAOPageDescriptionforDirectoryView + _docMigration.DocumentStartUpLocation_Client
@@ -290,7 +281,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             {
                 sCaption = Properties.Resources.DocMigrationWiz_Caption_SelectDocTypePage;
                 
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AdvancedOfficeDir)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     sDescription = Properties.Resources.DocMigrationWiz_Description_SelectAOPage;
                 }
@@ -306,7 +297,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (page == tpClientDocSetup)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AdvancedOfficeDir)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     sCaption = Properties.Resources.DocMigrationWiz_Caption_AOPage;
                     sDescription = Properties.Resources.DocMigrationWiz_Description_AOClientsPage;
@@ -355,7 +346,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             {
                 sCaption = Properties.Resources.DocMigrationWiz_Caption_FilingCabinetExtraValuePage;
                 sDescription = Properties.Resources.DocMigrationWiz_Description_FilingCabinetExtraValuePage;
-                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.VaultAndClientDir)
+                if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
                 {
                     sDescription = Properties.Resources.strFilingCabinetExtraFieldsPageDescriptionforDirectoryView;
                 }
@@ -419,7 +410,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (e.Page == tpDocMigrationOption_DirStruct)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoriesStructure)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     ResetDocMigrationOption_DirStruct_Page();
                 }
@@ -487,7 +478,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (page == tpDocMigrationOption_DirStruct)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoriesStructure)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     validationErrors = ValidateDocMigrationOption_DirStruct_Page();
                 }
@@ -573,7 +564,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (mainTabControl.SelectedTab == tpClientDocSetup)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPMAccountRight)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                 {
                     if (_docMigration.IsMigrate_VPM_Assignments_Doc)
                     {
@@ -584,8 +575,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                         mainTabControl.SelectedTab = tpDocMigrationOption_VPM;
                     }
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoriesStructure
-                    || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AdvancedOfficeDir)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure
+                    || _docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     mainTabControl.SelectedTab = tpDocMigrationOption_DirStruct;
                 }
@@ -596,7 +587,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (mainTabControl.SelectedTab == tpContactDocSetup)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPMAccountRight)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                 {
                     if (_docMigration.IsMigrate_Clients_Doc)
                         mainTabControl.SelectedTab = tpClientDocValidation;
@@ -605,7 +596,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     else
                         mainTabControl.SelectedTab = tpDocMigrationOption_VPM;
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoriesStructure)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     if (_docMigration.IsMigrate_Clients_Doc)
                         mainTabControl.SelectedTab = tpClientDocValidation;
@@ -620,9 +611,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
             else if (mainTabControl.SelectedTab == tpAdditionalDetail)
             {
-                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPMAccountRight)
+                if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.VPM)
                 {
-                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.VPM)
+                    if (_docMigration.DmDocumentsTabViewMode == DMDocMigration.DocumentsTabViewMode.DirectoryView)
                     {
                         if (_docMigration.IsMigrate_Contacts_Doc)
                             mainTabControl.SelectedTab = tpContactDocValidation;
@@ -638,7 +629,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                         mainTabControl.SelectedTab = tpDocMigrationOption_VPM;
                     }
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirectoriesStructure)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.DirStructure)
                 {
                     if (_docMigration.IsMigrate_Contacts_Doc)
                         mainTabControl.SelectedTab = tpContactDocValidation;
@@ -647,7 +638,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     else
                         mainTabControl.SelectedTab = tpDocMigrationOption_DirStruct;
                 }
-                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AdvancedOfficeDir)
+                else if (_docMigration.DocManagementMode == DMDocMigration.DocumentManagementMode.AO)
                 {
                     mainTabControl.SelectedTab = tpClientDocSetup;
                 }

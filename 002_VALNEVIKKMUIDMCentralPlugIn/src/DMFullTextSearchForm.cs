@@ -14,7 +14,6 @@ using VALNEVIK.KM.RemoteIndex.Client;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.CommonUI.DM.Collection;
-using VALNEVIK.KM.UI.CommonUI.DM.Commands;
 using VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents;
 using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;

@@ -7,8 +7,6 @@ using Janus.Windows.GridEX.EditControls;
 using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.CommonUI.Components;
-using VALNEVIK.KM.UI.CommonUI.DM;
-using VALNEVIK.KM.UI.CommonUI.DM.UserControls;
 using Janus.Windows.UI.Tab;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn

@@ -19,7 +19,6 @@ using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.MailMerge.Collection;
 using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn

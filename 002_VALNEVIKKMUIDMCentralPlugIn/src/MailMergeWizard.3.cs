@@ -16,7 +16,6 @@ using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.Controls;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.CommonUI.DM.UserControls;
 using VALNEVIK.KM.UI.CommonUI.DM.WinForm;

@@ -14,7 +14,6 @@ using VALNEVIK.KM.Intranet.API;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.UI.CommonUI.Common;
-using VALNEVIK.KM.UI.CommonUI.MessengerObject;
 using VALNEVIK.KM.MailMerge.Collection;
 using VALNEVIK.KM.MailMerge.Util;
 using DM = VALNEVIK.KM.BO.DMBusiness.BusinessObjects;

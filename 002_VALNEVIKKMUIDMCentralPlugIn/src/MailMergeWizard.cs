@@ -7,13 +7,9 @@ using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Intranet.API;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.CommonUI.DM.UserControls;
-using VALNEVIK.KM.UI.CommonUI.Helper;
-using VALNEVIK.KM.UI.CommonUI.Implementation;
-using CentralConstants = VALNEVIK.KM.UI.CommonUI.Common.Constants;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn
 {

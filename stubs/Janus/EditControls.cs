@@ -65,9 +65,13 @@ namespace Janus.Windows.EditControls
         public object CheckedValue { get; set; }
     }
 
-    public class UIGroupBox : GroupBox
+    public class UIGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
     {
         public VisualStyle VisualStyle { get; set; }
+
+        public void BeginInit() { SuspendLayout(); }
+
+        public void EndInit() { ResumeLayout(); }
     }
 
     public class UIComboBoxItem

@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.UI.CommonUI.Components;
 using System.Drawing;
-using VALNEVIK.KM.UI.CommonUI.Util;
 using System.Windows.Forms;
-using VALNEVIK.KM.UI.CommonUI.Services;
-using VALNEVIK.KM.UI.CommonUI.Forms.ActionItem;
-using VALNEVIK.KM.UI.CommonUI.Forms.Document.DocumentView;
-using VALNEVIK.KM.UI.CommonUI.Forms;
-using VALNEVIK.KM.UI.CommonUI.Forms.Document;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents;
-using VALNEVIK.KM.UI.CommonUI.FileStoreServices;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.Lib.Core.Util;
 
 

@@ -19,7 +19,6 @@ using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.RemoteIndex.Client;
-using VALNEVIK.KM.UI.CommonUI.DM;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
 using VALNEVIK.KM.UI.CommonUI.DM.Collection;
 using VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents;

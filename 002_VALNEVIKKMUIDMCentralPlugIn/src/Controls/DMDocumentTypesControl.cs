@@ -4,7 +4,6 @@ using System;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 using Resources = VALNEVIK.KM.UI.DMCentralPlugIn.Properties.Resources;

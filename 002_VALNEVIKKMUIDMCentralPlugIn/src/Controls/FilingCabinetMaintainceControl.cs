@@ -10,7 +10,6 @@ using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.UI.CommonUI.DM.UserControls;
 using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;

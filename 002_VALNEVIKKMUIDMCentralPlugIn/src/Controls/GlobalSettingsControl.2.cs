@@ -6,12 +6,7 @@ using Janus.Windows.GridEX;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI.Class;
-using VALNEVIK.KM.UI.CommonUI.ComponentModel;
 using VALNEVIK.KM.UI.CommonUI.DM.Class;
-using VALNEVIK.KM.UI.CommonUI.form.DMCentralPlugIn;
-using VALNEVIK.KM.UI.CommonUI.form.DocumentManagerForm;
-using VALNEVIK.KM.UI.CommonUI.UI.ActiveDockDN.IntranetHost;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls

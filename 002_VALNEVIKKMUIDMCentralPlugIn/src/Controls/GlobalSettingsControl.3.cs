@@ -10,7 +10,6 @@ using VALNEVIK.KM.BO.DMBusiness.FileStore;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
-using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
 using System.Collections;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.Lib.Core;
-using VALNEVIK.KM.UI.CommonUI.Components;
 using Janus.Windows.UI.Tab;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls

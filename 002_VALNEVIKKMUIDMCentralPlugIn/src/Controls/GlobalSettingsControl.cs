@@ -6,7 +6,6 @@ using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
 using VALNEVIK.KM.Lib.FileStore;
-using VALNEVIK.KM.UI.CommonUI;
 using VALNEVIK.KM.BO.DMBusiness;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Forms;
 

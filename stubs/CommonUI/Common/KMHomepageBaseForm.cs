@@ -16,7 +16,9 @@ namespace VALNEVIK.KM.UI.CommonUI.Common
         {
             Homepage,
             DM_ADMINISTRATION,
-            DMMailCentre
+            DMMailCentre,
+            DMMainArea,
+            DMMyCheckedOutDocs
         }
 
         // Overridden by every home page; the base values only serve the designer.

@@ -62,6 +62,12 @@ namespace VALNEVIK.KM.Lib.Core
             Write("ERROR", message);
         }
 
+        /// <summary>The message followed by the exception's type, message and stack trace.</summary>
+        public static void Error(string message, Exception ex)
+        {
+            Write("ERROR", message + Environment.NewLine + ex);
+        }
+
         private static void Write(string level, string message)
         {
             lock (_lock)

@@ -4,7 +4,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents
     using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
     using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
     using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
-    using VALNEVIK.KM.UI.CommonUI.Common;
     using System.Windows.Forms;
 
     /// <summary>

@@ -1,10 +1,4 @@
-using VALNEVIK.KM.UI.CommonUI.Common.Util;
 using System.Windows.Forms;
-using VALNEVIK.KM.UI.CommonUI.Select.WinForm;
-using VALNEVIK.KM.UI.CommonUI.DM.WinForm;
-using VALNEVIK.KM.UI.CommonUI.DM.Mediator;
-using VALNEVIK.KM.UI.CommonUI.CustomWCF.Service;
-using VALNEVIK.KM.UI.CommonUI.Common.Dialog;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Intranet
 {

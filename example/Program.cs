@@ -7,8 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using VALNEVIK.CSS;
 using VALNEVIK.CSSInterface;
+using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
+using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 
 namespace DMExample
 {
@@ -53,9 +55,15 @@ namespace DMExample
                 host.AddTabSideBarItems(sideBar, new PropertyBag { AvailableArea = sideBar.Area });
             }
 
-            string formName = args.Length > 0 ? args[0] : "DMMyDocumentsHomePageFrameworkForm";
-            Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == formName && typeof(FrameworkForm).IsAssignableFrom(t));
-            host.Register((FrameworkForm)Activator.CreateInstance(formType));
+            // Central opens the home page at login; a screen named on the command line opens beside it.
+            host.Register(new DMMyDocumentsHomePageFrameworkForm());
+            if (args.Length > 0)
+            {
+                Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == args[0] && typeof(FrameworkForm).IsAssignableFrom(t));
+                // Further arguments are the screen's keys (a number is a record id) or texts, e.g. a document id.
+                object[] values = args.Skip(1).Select(a => { int id; return int.TryParse(a, out id) ? (object)new BePrimaryKey(id) : a; }).ToArray();
+                host.Register((FrameworkForm)Activator.CreateInstance(formType, values));
+            }
 
             host.Window.FormClosed += (sender, e) =>
             {

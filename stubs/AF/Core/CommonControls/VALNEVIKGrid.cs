@@ -198,7 +198,7 @@ namespace VALNEVIK.AF.Core.CommonControls
             {
                 VALNEVIKGridTable table = _rootTable ?? new VALNEVIKGridTable(this);
                 _rootTable = table;
-                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(_dataSource, _dataMember, null))
+                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(_source))
                 {
                     VALNEVIKGridColumn column = new VALNEVIKGridColumn(null, property.Name,
                         property.PropertyType == typeof(bool) ? VALNEVIKGridColumnType.Bool : VALNEVIKGridColumnType.Text);

@@ -593,6 +593,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         /// <param name="strError"></param>
         public virtual void SetError(Control ctrl, string strError)
         {
+            // Mono keeps the error icons as child controls of the control's parent: the walks over
+            // Controls reach them, and a tab control takes no such child.
+            if (ctrl.GetType().DeclaringType == typeof(ErrorProvider) || ctrl.Parent is TabControl) return;
             enError.SetIconAlignment(ctrl, ErrorIconAlignment.MiddleRight);
             enError.SetIconPadding(ctrl, 0);
             enError.SetError(ctrl, strError);

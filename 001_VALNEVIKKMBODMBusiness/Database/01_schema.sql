@@ -104,6 +104,13 @@ create table address (
     country         varchar(100)
 );
 
+create table phonenumtype (
+    phonenumtypeid  int primary key,                 -- the phone.numtype values
+    description     varchar(50) not null,
+    isemail         boolean not null default false,
+    isprimaryemail  boolean not null default false
+);
+
 create table phone (
     phoneid         serial primary key,
     contactid       int not null references contact,
@@ -494,4 +501,13 @@ create table dm_migrationmappingprofile (
     mapid           serial primary key,
     mapname         varchar(100),
     mapxml          text
+);
+
+-- Standards and stationery of the practice intranet; their files are in IntranetDocumentStoreLocation.
+create table intranetdocument (
+    documentid        serial primary key,
+    title             varchar(255) not null,
+    physicalfilename  varchar(255) not null,
+    isstationery      boolean not null default false,
+    documenttypeid    int
 );

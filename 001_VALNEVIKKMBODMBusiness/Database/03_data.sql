@@ -7,8 +7,8 @@ insert into configuration (keyname, keyvalue) values
     ('DMFileStore', :'filestore'),
     ('DMFileStoreType', 'FileSystem'),
     ('DMFileStoreServer', ''),
-    ('DMFileStoreServerPort', ''),
-    ('DMIndexingServicePort', ''),
+    ('DMFileStoreServerPort', '8080'),
+    ('DMIndexingServicePort', '8081'),
     ('DMUseIndexingOptimize', 'No'),
     ('DM_Laptop_FileStoreOverRide', '0'),
     ('DocumentTabViewMode', 'DocumentView'),
@@ -16,7 +16,12 @@ insert into configuration (keyname, keyvalue) values
     ('DocumentCreationClient', ''),
     ('DocumentCreationContact', ''),
     ('DocumentCreationAssignment', ''),
-    ('PracticeOnlineFeatureEnabled', 'No');
+    ('PracticeOnlineFeatureEnabled', 'No'),
+    ('IntranetDocumentStoreLocation', :'intranet');
+
+insert into phonenumtype (phonenumtypeid, description, isemail, isprimaryemail) values
+    (0, 'Phone', false, false),
+    (1, 'Email', true, true);
 
 -- Document Manager configuration
 insert into dm_configuration (keyname, keyvalue, keycomment, keyhidden) values

@@ -132,7 +132,7 @@ namespace VALNEVIK.CSS
         /// <summary>The host's maintenance screen for categories or extra fields, to embed in a plug-in screen.</summary>
         public Form GetExtrasFrom(ExtrasType extrasType)
         {
-            Form form = new Form { Text = extrasType == ExtrasType.Categories ? "Categories" : "Extra Fields" };
+            Form form = new Form { Text = extrasType == ExtrasType.Categories ? "Categories" : "Extra Fields", FormBorderStyle = FormBorderStyle.None };
             form.Controls.Add(new Label { Text = form.Text + " are maintained in Central.", Dock = DockStyle.Top, AutoSize = true });
             return form;
         }
@@ -490,8 +490,9 @@ namespace VALNEVIK.CSS
             screen.Dock = DockStyle.Fill;
             screen.TextChanged += (sender, e) => page.Text = screen.Text;
             screen.Disposed += (sender, e) => RemovePage(page);
-            page.Controls.Add(screen);
+            // The page takes the main area's size first, so the screen's anchored controls are not squeezed to a new page's default size.
             _mainArea.TabPages.Add(page);
+            page.Controls.Add(screen);
             _mainArea.SelectedTab = page;
             if (!_window.Visible)
             {
@@ -519,6 +520,14 @@ namespace VALNEVIK.CSS
         private void RemovePage(TabPage page)
         {
             _screens.Remove(page);
+            // Another screen comes to the front and the focus leaves the page first: Mono's TabControl fails
+            // when the page it removes holds the focus.
+            int index = _mainArea.TabPages.IndexOf(page);
+            if (index >= 0 && _mainArea.SelectedTab == page && _mainArea.TabPages.Count > 1)
+            {
+                _mainArea.SelectedIndex = index > 0 ? index - 1 : 1;
+            }
+            _mainArea.Focus();
             _mainArea.TabPages.Remove(page);
             ShowSideBar();
         }

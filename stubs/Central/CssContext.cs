@@ -32,8 +32,27 @@ namespace VALNEVIK.CSS
         /// <summary>The running host; null when no host runs.</summary>
         public ICSSHost Host { get; set; }
 
-        /// <summary>Set by the program that starts the host once the employee has logged in.</summary>
-        public LoginInfo CurrentLogin { get; set; }
+        private LoginInfo _currentLogin;
+
+        /// <summary>
+        /// Set by the program that starts the host once the employee has logged in. As the host
+        /// does at login, the employee, user and connection key are kept in the user's settings.
+        /// </summary>
+        public LoginInfo CurrentLogin
+        {
+            get { return _currentLogin; }
+            set
+            {
+                _currentLogin = value;
+                if (value != null)
+                {
+                    const string loginKey = @"HKEY_CURRENT_USER\SOFTWARE\VB and VBA Program Settings\CentralConnection\Login";
+                    Microsoft.Win32.Registry.SetValue(loginKey, "EmpId", value.EmployeeId.ToString());
+                    Microsoft.Win32.Registry.SetValue(loginKey, "User", value.UserName ?? string.Empty);
+                    Microsoft.Win32.Registry.SetValue(loginKey, "ConnKey", value.ConnectionKey ?? string.Empty);
+                }
+            }
+        }
 
         /// <summary>True when an employee is logged in to a database.</summary>
         public bool Login()

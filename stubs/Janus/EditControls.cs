@@ -135,5 +135,10 @@ namespace Janus.Windows.EditControls
             base.OnSelectedIndexChanged(e);
             if (DataSource == null) OnSelectedValueChanged(EventArgs.Empty);
         }
+        // Bound to a DataSource, the value is the ValueMember's: no value change is reported before it is set.
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            if (DataSource == null || !string.IsNullOrEmpty(ValueMember)) base.OnSelectedValueChanged(e);
+        }
     }
 }

@@ -205,6 +205,7 @@ namespace VALNEVIK.KM.RemoteIndex.Client
                 }
             }
             string text = string.Empty;
+            bool read = true;
             string ext = Path.GetExtension(fileName ?? string.Empty).ToLowerInvariant();
             bool isText = ext == ".txt" || ext == ".csv" || ext == ".htm" || ext == ".html" || ext == ".xml" || ext == ".rtf";
             bool isOpenXml = ext == ".docx" || ext == ".xlsx" || ext == ".pptx";
@@ -218,10 +219,15 @@ namespace VALNEVIK.KM.RemoteIndex.Client
                     {
                         text = isText ? File.ReadAllText(tempFile) : ReadOpenXmlText(tempFile);
                     }
+                    else
+                    {
+                        read = false;
+                    }
                 }
                 catch (Exception ex)
                 {
                     ValnevikLog.Error(string.Format("Cannot index the text of {0}: {1}", fileName, ex.Message));
+                    read = false;
                 }
                 finally
                 {
@@ -231,9 +237,13 @@ namespace VALNEVIK.KM.RemoteIndex.Client
                     }
                 }
             }
-            lock (_contents)
+            // A file that could not be read is tried again at the next search.
+            if (read)
             {
-                _contents[key] = text;
+                lock (_contents)
+                {
+                    _contents[key] = text;
+                }
             }
             return text;
         }

@@ -10,7 +10,8 @@ namespace VALNEVIK.KM.DM.Tests.Support
     {
         public static readonly BePrimaryKey Version1 = new BePrimaryKey(1);
 
-        public static DMDocument Add(int employeeId, string content, int contactId = 0, int assignmentId = 0, int cabinetId = 0)
+        public static DMDocument Add(int employeeId, string content, int contactId = 0, int assignmentId = 0, int cabinetId = 0,
+            bool sendViaPost = false, DocumentStatus status = null)
         {
             string fileName = Guid.NewGuid() + ".docx";
             string subPath = string.Empty;
@@ -28,7 +29,7 @@ namespace VALNEVIK.KM.DM.Tests.Support
 
             BePrimaryKey employee = new BePrimaryKey(employeeId);
             var errors = doc.AddNewDocumentToDB(employee, employee, fileName, subPath, null, false, null,
-                true, false, false, DateTime.Now, DocumentStatus.InProgress);
+                true, sendViaPost, false, DateTime.Now, status ?? DocumentStatus.InProgress);
             if (errors.Count > 0)
             {
                 throw new InvalidOperationException(errors.GetAllErrorMessageString());

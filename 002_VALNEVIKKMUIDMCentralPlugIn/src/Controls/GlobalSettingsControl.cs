@@ -34,6 +34,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		public GlobalSettingsControl()
 		{
 			InitializeComponent();
+			// Mono sizes an auto-sized control only by its children not anchored right, which cuts
+			// the document type editor short; it keeps its designed size instead.
+			ctrlDMDocumentTypes.AutoSize = false;
 
 			InitialResourceText();
 

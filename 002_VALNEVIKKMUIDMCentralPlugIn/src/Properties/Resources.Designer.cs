@@ -471,7 +471,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Filing cabinet security.
+        ///   Looks up a localized string similar to Filing cabinet extra fields.
         /// </summary>
         internal static string CreateFilingCabinet_CaptionPage2 {
             get {
@@ -480,7 +480,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Filing cabinet extra fields.
+        ///   Looks up a localized string similar to Filing cabinet security.
         /// </summary>
         internal static string CreateFilingCabinet_CaptionPage3 {
             get {

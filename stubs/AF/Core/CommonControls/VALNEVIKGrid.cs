@@ -39,6 +39,7 @@ namespace VALNEVIK.AF.Core.CommonControls
         private object _dataSource;
         private string _dataMember = string.Empty;
         private string _pendingLayout;
+        private static readonly Image NoImage = new Bitmap(1, 1);
 
         public VALNEVIKGrid()
         {
@@ -268,6 +269,7 @@ namespace VALNEVIK.AF.Core.CommonControls
                 viewColumn.Name = column.Key;
                 viewColumn.HeaderText = column.Caption ?? column.Key;
                 viewColumn.Width = Math.Max(column.Width, 5);
+                viewColumn.FillWeight = Math.Max(column.Width, 5); // widths keep their proportion when the columns fill the grid
                 viewColumn.MinimumWidth = 5;
                 viewColumn.Visible = column.Visible;
                 viewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -287,8 +289,9 @@ namespace VALNEVIK.AF.Core.CommonControls
 
         private static bool IsCheckColumn(VALNEVIKGridColumn column)
         {
+            // A Select column shows its value as text (the status column of the outstanding documents).
             return column.ActAsSelector || column.ColumnType == VALNEVIKGridColumnType.Bool
-                || column.ColumnType == VALNEVIKGridColumnType.Boolean || column.ColumnType == VALNEVIKGridColumnType.Select;
+                || column.ColumnType == VALNEVIKGridColumnType.Boolean;
         }
 
         /// <summary>The item's value of a field (a table column or a property); null without one.</summary>
@@ -417,11 +420,12 @@ namespace VALNEVIK.AF.Core.CommonControls
             VALNEVIKGridCell cell = row.Cells[e.ColumnIndex];
             if (column.ColumnType == VALNEVIKGridColumnType.Image || column.ColumnType == VALNEVIKGridColumnType.Icon)
             {
-                e.Value = cell.Image;
+                // Mono draws its error image for a null value whatever the column's NullValue, so no image is a blank one.
+                e.Value = cell.Image ?? NoImage;
             }
             else if (IsCheckColumn(column))
             {
-                e.Value = string.IsNullOrEmpty(column.DataMember) ? row.IsChecked : cell.Value is bool && (bool)cell.Value;
+                e.Value = column.ActAsSelector || string.IsNullOrEmpty(column.DataMember) ? row.IsChecked : cell.Value is bool && (bool)cell.Value;
             }
             else
             {
@@ -485,7 +489,7 @@ namespace VALNEVIK.AF.Core.CommonControls
                 return;
             }
             VALNEVIKGridColumn column = _rootTable.Columns[e.ColumnIndex];
-            if (IsCheckColumn(column) && string.IsNullOrEmpty(column.DataMember))
+            if (IsCheckColumn(column) && (column.ActAsSelector || string.IsNullOrEmpty(column.DataMember)))
             {
                 SetItemChecked(_items[e.RowIndex], !IsItemChecked(_items[e.RowIndex]));
             }

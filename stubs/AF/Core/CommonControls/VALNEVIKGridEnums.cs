@@ -5,7 +5,8 @@ namespace VALNEVIK.AF.Core.CommonControls
     public enum VALNEVIKGridTriState { Empty, True, False }
     public enum VALNEVIKGridColumnType { Default, Text, TextBox, Number, Bool, Boolean, Image, Icon, IconText, Link, Select }
     public enum VALNEVIKGridColumnAutoSizeMode { Default, DataCellsWithHeaders, DisplayedCellsAndHeaders, DisplayedCellsHeader }
-    public enum VALNEVIKGridRowType { DataRow, Record, GroupRow }
+    // Record is the same row kind as DataRow (callers test either for a data row).
+    public enum VALNEVIKGridRowType { DataRow, Record = DataRow, GroupRow }
     public enum VALNEVIKGridTextAlignment { Near, Center, Far }
     public enum VALNEVIKConditionOperator { Equal, NotEqual, GreaterThanEqual, GreaterThanOrEqualTo, LessThanEqual, LessThanOrEqualTo }
     public enum VALNEVIKLogicalOperator { And, Or }

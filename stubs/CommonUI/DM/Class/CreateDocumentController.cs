@@ -192,7 +192,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
                 cmbFilingCabinet.DisplayMember = DMGetFilingCabAllTDSet.COL_Name;
                 cmbFilingCabinet.ValueMember = DMGetFilingCabAllTDSet.COL_FilingCabinetId;
                 cmbFilingCabinet.DataSource = cabinets.dtGetFilingCabAll;
-                BindingContextChanged += delegate { if (defaultFilingCabinetId > 0) cmbFilingCabinet.SelectedValue = defaultFilingCabinetId; };
+                Load += delegate { if (defaultFilingCabinetId > 0) cmbFilingCabinet.SelectedValue = defaultFilingCabinetId; }; // once the list is bound (Mono binds it after BindingContextChanged)
                 Button ok = new Button { Text = "OK", Location = new Point(224, 76) };
                 Button cancel = new Button { Text = "Cancel", Location = new Point(305, 76), DialogResult = DialogResult.Cancel };
                 ok.Click += delegate

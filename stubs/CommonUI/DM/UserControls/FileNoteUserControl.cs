@@ -69,7 +69,13 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.UserControls
             {
                 if (!documentId.IsNull())
                 {
-                    ContactId = new DMDocument(documentId).CentralContactId;
+                    DMDocument document = new DMDocument(documentId);
+                    ContactId = document.CentralContactId;
+                    // A screen opened with its document alone shows the document's file note.
+                    if (fileNoteHeaderId.IsNull())
+                    {
+                        _fileNoteHeaderId = fileNoteHeaderId = document.FileNoteHeaderId;
+                    }
                 }
                 if (!fileNoteHeaderId.IsNull())
                 {

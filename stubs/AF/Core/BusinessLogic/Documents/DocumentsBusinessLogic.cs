@@ -7,7 +7,7 @@ using VALNEVIK.KM.Lib.Core.Data;
 namespace VALNEVIK.AF.Core.BusinessLogic.Documents
 {
     /// <summary>
-    /// The settings are configuration values (GN_GetConfigurationValues): DocumentCreationStartupPath,
+    /// The settings are configuration values (GN_GetConfigurationValues): DocumentCreationStartUpPath,
     /// and per view mode DocumentCreationClientFormula_&lt;mode&gt; and DocumentCreationContactFormula_&lt;mode&gt;
     /// (e.g. "[CC]\[AC]"). A missing value is an empty string.
     /// </summary>
@@ -22,7 +22,7 @@ namespace VALNEVIK.AF.Core.BusinessLogic.Documents
 
         public string GetDocumentCreationStartupPath()
         {
-            return GetConfigurationValue("DocumentCreationStartupPath");
+            return GetConfigurationValue("DocumentCreationStartUpPath");
         }
 
         public string GetDocumentCreationClientFormula(DocumentTabViewMode.ViewMode viewMode)

@@ -1,0 +1,74 @@
+using System;
+using System.Windows.Forms;
+using VALNEVIK.CSSInterface;
+using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
+using VALNEVIK.KM.DM.Tests.Support;
+using VALNEVIK.KM.Lib.Core;
+using VALNEVIK.KM.UI.DMCentralPlugIn;
+using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
+using Xunit;
+
+namespace VALNEVIK.KM.DM.Tests.PlugIn
+{
+    /// <summary>Each home page shows, in its default view, a document the test put in the state that view lists.</summary>
+    [Collection(DmCollection.Name)]
+    public class HomePageTests
+    {
+        private static readonly BePrimaryKey LoggedIn = new BePrimaryKey(1);
+
+        [Fact]
+        public void My_Documents_lists_a_document_awaiting_approval_that_the_employee_asked_for()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "please approve");
+            BePrimaryKey approver = new BePrimaryKey(Db.NewEmployee("Approver " + Db.Unique()));
+            ApprovalDetailTDSet.SetApprovalDetails(doc.DocumentId, Docs.Version1, BePrimaryKey.NULL_PRIMARY_KEY, BePrimaryKey.NULL_PRIMARY_KEY,
+                DocumentStatus.AwaitingApproval.DocumentStatusId, approver, string.Empty, LoggedIn, BePrimaryKey.NULL_PRIMARY_KEY,
+                DateTime.Today.AddDays(3), doc.Title, LoggedIn);
+
+            AssertListed<DMMyDocumentsHomePageForm>(new DMMyDocumentsHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void Administration_lists_a_document_checked_out()
+        {
+            DMDocument doc = CheckedOutDocument();
+
+            AssertListed<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void Mail_Centre_lists_a_complete_document_awaiting_dispatch_by_post()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "send me", sendViaPost: true, status: DocumentStatus.Complete);
+
+            AssertListed<DMMailCentreHomePageForm>(new DMMailCentreHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void My_Checked_Out_Documents_lists_a_document_the_employee_checked_out()
+        {
+            DMDocument doc = CheckedOutDocument();
+
+            AssertListed<DMMyCheckedOutDocsHomePageForm>(new DMMyCheckedOutDocsHomePageFrameworkForm(), doc.Title);
+        }
+
+        private static DMDocument CheckedOutDocument()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "being edited");
+            string localFile = string.Empty;
+            Assert.True(DocumentManager.Document_CheckOut(doc.DocumentId, Docs.Version1, LoggedIn, string.Empty, ref localFile, false));
+            return doc;
+        }
+
+        private static void AssertListed<T>(FrameworkForm frameworkForm, string title) where T : Control
+        {
+            using (Screens screens = new Screens())
+            {
+                T page = screens.Open<T>(frameworkForm);
+                Assert.True(page != null, typeof(T).Name + " did not open; " + screens.Dialogs);
+                Assert.True(Screens.Shown(page).Contains(title), title + " is not listed on " + typeof(T).Name + "; " + screens.Dialogs);
+            }
+        }
+    }
+}

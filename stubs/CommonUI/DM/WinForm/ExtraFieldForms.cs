@@ -127,6 +127,9 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
                 _fields.Controls.Add(editor, 1, _fields.RowCount);
                 _fields.RowCount++;
             }
+            // An empty last row takes the spare height, so each field keeps its own 28 pixels beside its name.
+            _fields.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            _fields.RowCount++;
         }
 
         private void StoreValues()

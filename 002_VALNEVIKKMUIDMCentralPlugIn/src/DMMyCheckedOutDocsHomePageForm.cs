@@ -1,158 +1,34 @@
-using System;
-using System.Windows.Forms;
-using VALNEVIK.CSS;
-using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Properties;
-using VALNEVIK.KM.UI.DMCentralPlugIn.Controls;
 
 namespace VALNEVIK.KM.UI.DMCentralPlugIn
 {
     /// <summary>
-    /// Home page listing the current employee's checked-out documents.
+    /// Home page listing the current employee's checked-out documents: the main area's control,
+    /// under its own title and with its own saved view.
     /// </summary>
-    public class DMMyCheckedOutDocsHomePageForm : KMHomepageBaseForm, ICSSDisplayMainArea
+    public class DMMyCheckedOutDocsHomePageForm : DMMainAreaForm
     {
-        private System.ComponentModel.IContainer components = null;
-        private Panel panelHomepage;
-        private DMMainHomePageControl dmMainHomePageControl1;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.panelHomepage = new System.Windows.Forms.Panel();
-            this.dmMainHomePageControl1 = new VALNEVIK.KM.UI.DMCentralPlugIn.Controls.DMMainHomePageControl();
-            this.panelHomepage.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // panelHomepage
-            // 
-            this.panelHomepage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelHomepage.Controls.Add(this.dmMainHomePageControl1);
-            this.panelHomepage.Location = new System.Drawing.Point(3, 3);
-            this.panelHomepage.Name = "panelHomepage";
-            this.panelHomepage.Size = new System.Drawing.Size(860, 411);
-            this.panelHomepage.TabIndex = 0;
-            // 
-            // dmMainHomePageControl1
-            // 
-            this.dmMainHomePageControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.dmMainHomePageControl1.BackColor = System.Drawing.SystemColors.Control;
-            this.dmMainHomePageControl1.Customise = false;
-            this.dmMainHomePageControl1.Host = null;
-            this.dmMainHomePageControl1.IsInHomepageArea = false;
-            this.dmMainHomePageControl1.Location = new System.Drawing.Point(0, 0);
-            this.dmMainHomePageControl1.MinimumSize = new System.Drawing.Size(600, 300);
-            this.dmMainHomePageControl1.Name = "dmMainHomePageControl1";
-            this.dmMainHomePageControl1.Size = new System.Drawing.Size(860, 411);
-            this.dmMainHomePageControl1.TabIndex = 0;
-            this.dmMainHomePageControl1.ToolBoxSequence = 1;
-            // 
-            // DMMyCheckedOutDocsHomePageForm
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.SystemColors.Window;
-            this.ClientSize = new System.Drawing.Size(866, 417);
-            this.Controls.Add(this.panelHomepage);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "DMMyCheckedOutDocsHomePageForm";
-            this.Text = Resources.strCheckedOutDocsHomePage;
-            this.Load += new System.EventHandler(this.DMMyCheckedOutDocsHomePageForm_Load);
-            this.panelHomepage.ResumeLayout(false);
-            this.ResumeLayout(false);
-
-        }
-
-        #endregion
-
         protected override KMHomepageBaseForm.HomePageType MyHomePageType
         {
             get { return HomePageType.DMMyCheckedOutDocs; }
         }
 
-        /// <summary>
-        /// The checked-out documents control is the single homepage item the base form works with.
-        /// </summary>
-        protected override HomePageItem MyHomePageItem
-        {
-            get { return dmMainHomePageControl1; }
-        }
-
         public DMMyCheckedOutDocsHomePageForm()
         {
-            InitializeComponent();
+            this.Name = "DMMyCheckedOutDocsHomePageForm";
+            this.Text = Resources.strCheckedOutDocsHomePage;
         }
 
         /// <summary>
-        /// The passed form is not used; this overload differs from the parameterless one only by
-        /// capturing the current shell host.
+        /// The passed form is not used, as in the main area's constructor.
         /// </summary>
         public DMMyCheckedOutDocsHomePageForm(DMMyCheckedOutDocsHomePageFrameworkForm form)
+            : base(null)
         {
-            InitializeComponent();
-            this._objCssContextHost = CssContext.Instance.Host;
+            this.Name = "DMMyCheckedOutDocsHomePageForm";
+            this.Text = Resources.strCheckedOutDocsHomePage;
         }
-
-
-        /// <summary>
-        /// Matches the shell's cancel-event signature; it never sets the cancel flag, so it always
-        /// closes.
-        /// </summary>
-        public void CloseForm(object sender, CSSCancelEventArgs e)
-        {
-            this.Close();
-        }
-
-        public int CollectionID
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// Shows the form before building the common sidebar tasks, then returns those tasks to the
-        /// shell.
-        /// </summary>
-        public SideBarGroups Register()
-        {
-            this.Show();
-            SideBarGroups commonTasks = this.AddCommonTasks();
-            return commonTasks;
-        }
-
-        /// <summary>
-        /// Restores the saved view, which loads the current employee's checked-out documents.
-        /// </summary>
-        private void DMMyCheckedOutDocsHomePageForm_Load(object sender, EventArgs e)
-        {
-            this.RestoreCurrentView();
-        }
-
-        #region Fields
-
-        private ICSSHost _objCssContextHost;
-
-        #endregion
     }
 }

@@ -94,11 +94,12 @@ namespace VALNEVIK.CSS
                 dialog.AcceptButton = okButton;
                 dialog.CancelButton = cancelButton;
 
-                if (dialog.ShowDialog(owner) != DialogResult.OK || idBox.Value <= 0)
+                // The id is read from the text: under Mono a typed number is not always committed to Value.
+                int id;
+                if (dialog.ShowDialog(owner) != DialogResult.OK || !int.TryParse(idBox.Text, out id) || id <= 0)
                 {
                     return new CSSFindResult[0];
                 }
-                int id = (int)idBox.Value;
                 return new[] { new CSSFindResult(id, entityType + " " + id) };
             }
         }

@@ -15,6 +15,25 @@ setup() {
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing
     fi
     bash 001_VALNEVIKKMBODMBusiness/Database/load.sh
+    registry
+}
+
+# The values the Document Manager workstation and Central installs leave on Windows, in Mono's registry (a folder
+# per key in lower case, the values in values.xml; a 64-bit process reads Wow6432Node): the workstation's folder
+# and build (the plug-in assembly's revision; the build sets no version, so 0), and Central's deploy folder with
+# Lookup.xml holding the connection of example/dm.settings under "0" (no login yet) and the login's key.
+registry() {
+    local reg=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software deploy=${DM_DATA:-/var/lib/dm}/central conn key
+    [ "$(getconf LONG_BIT)" = 32 ] || reg=$reg/wow6432node
+    reg=$reg/valnevik
+    conn=$(sed -n 's/^ConnectionString=//p' example/dm.settings)
+    key=$(sed -n 's/^ConnectionKey=//p' example/dm.settings)
+    mkdir -p "$reg/document manager/workstation" "$reg/central" "$deploy"
+    printf '<values>\n<value name="PATH" type="string">%s</value>\n<value name="BUILD" type="string">0</value>\n</values>\n' \
+        "$PWD/example/bin/Debug/net48" >"$reg/document manager/workstation/values.xml"
+    printf '<values>\n<value name="DeployFolder" type="string">%s</value>\n</values>\n' "$deploy" >"$reg/central/values.xml"
+    printf '<Params>\n<ConnectionString Key="0" String_Value="%s"/>\n<ConnectionString Key="%s" String_Value="%s"/>\n</Params>\n' \
+        "$conn" "$key" "$conn" >"$deploy/Lookup.xml"
 }
 
 build() {

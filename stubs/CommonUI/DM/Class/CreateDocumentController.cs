@@ -1,11 +1,13 @@
 // Stand-in for the maker's UI library (VALNEVIK.KM.UI.CommonUI.DM.Class): creates a new document of a document type
-// (a file note, or an empty file of the type's application) or a copy of a document version, asking the user for its
-// title, filing cabinet and extra values, and stores it through the business layer.
+// (a file note, or a blank document of the type's application made by DMFile.CreateDocument) or a copy of a document
+// version, asking the user for its title, filing cabinet, extra values and, when none is given, its contact (the host's
+// find dialog), and stores it through the business layer.
 using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.BO.DMBusiness.FileStore;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
@@ -90,6 +92,17 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
                     title = form.DocumentTitle;
                     filingCabinetId = form.FilingCabinetId;
                 }
+                if (CentralContactKey.IsNull())
+                {
+                    // No contact was given: the user picks it in the host's find dialog.
+                    int contactId = Central.Instance.FindContact();
+                    if (contactId <= 0)
+                    {
+                        DMMessageBox.ShowWarningMessage("Please choose a contact for the document.");
+                        return false;
+                    }
+                    CentralContactKey = new BePrimaryKey(contactId);
+                }
                 if (!DMSecurity.GetFilingCabinetSecurityForEmployee(employeeId, filingCabinetId).CanCreate)
                 {
                     DMMessageBox.ShowWarningMessage("You have no right to create documents in this filing cabinet.");
@@ -122,15 +135,19 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
                 }
                 else
                 {
-                    string extension = sourceFile == null ? GetApplicationExtension() : Path.GetExtension(sourceFile);
-                    string storeFileName = Guid.NewGuid().ToString() + extension;
                     string localFile = sourceFile;
                     if (localFile == null)
                     {
-                        // A new document starts as an empty file of its application.
-                        localFile = Path.Combine(Path.GetTempPath(), storeFileName);
-                        File.WriteAllBytes(localFile, new byte[0]);
+                        // A new document is made by the business layer: a blank document of the type's application.
+                        errors = DMFile.CreateDocument(DMFile.GetUserDataAppLocation(), _application.Application, BePrimaryKey.NULL_PRIMARY_KEY,
+                            BePrimaryKey.NULL_PRIMARY_KEY, string.Empty, title, string.Empty, ref localFile);
+                        if (errors.Count > 0 || !File.Exists(localFile))
+                        {
+                            DMMessageBox.ShowErrorMessage(errors.Count > 0 ? errors[0].Message : "Failed to create the document " + localFile);
+                            return false;
+                        }
                     }
+                    string storeFileName = Guid.NewGuid().ToString() + Path.GetExtension(localFile);
                     string subPath = string.Empty;
                     if (!DocumentManager.CopyFile(localFile, storeFileName, ref subPath)) return false;
                     errors = document.AddNewDocumentToDB(employeeId, employeeId, storeFileName, subPath, extraValues, false, null,
@@ -157,19 +174,6 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
                 DMMessageBox.ShowErrorMessage(ex.Message);
                 return false;
             }
-        }
-
-        /// <summary>The first file extension registered for the document type's application.</summary>
-        private string GetApplicationExtension()
-        {
-            foreach (ApplicationFileExtTDSet.ApplicationFileExtRow row in ApplicationFileExtTDSet.GetAllApplicationExtension().ApplicationFileExt)
-            {
-                if (!_application.ApplicationKey.IsNull() && row.ApplicationId == _application.ApplicationKey.ToInt())
-                {
-                    return "." + row.FileExtension.Trim().TrimStart('.');
-                }
-            }
-            return ".txt";
         }
 
         /// <summary>Asks for the title and the filing cabinet (among those the employee may read) of the new document.</summary>

@@ -1,5 +1,5 @@
 // The host's part in starting the plug-in, as Central does it: log in, start the applet, add its
-// menus, toolbar and sidebars, and open the screen named on the command line.
+// menus, toolbar and sidebars, and open the screen or record named on the command line.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -59,10 +59,19 @@ namespace DMExample
             host.Register(new DMMyDocumentsHomePageFrameworkForm());
             if (args.Length > 0)
             {
-                Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == args[0] && typeof(FrameworkForm).IsAssignableFrom(t));
-                // Further arguments are the screen's keys (a number is a record id) or texts, e.g. a document id.
-                object[] values = args.Skip(1).Select(a => { int id; return int.TryParse(a, out id) ? (object)new BePrimaryKey(id) : a; }).ToArray();
-                host.Register((FrameworkForm)Activator.CreateInstance(formType, values));
+                // A contact, client, employee or assignment and its id, e.g. "Employee 1", opens that record's screen.
+                EntityType entityType;
+                if (Enum.TryParse(args[0], out entityType))
+                {
+                    host.OpenRecord(entityType, int.Parse(args[1]));
+                }
+                else
+                {
+                    Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == args[0] && typeof(FrameworkForm).IsAssignableFrom(t));
+                    // Further arguments are the screen's keys (a number is a record id) or texts, e.g. a document id.
+                    object[] values = args.Skip(1).Select(a => { int id; return int.TryParse(a, out id) ? (object)new BePrimaryKey(id) : a; }).ToArray();
+                    host.Register((FrameworkForm)Activator.CreateInstance(formType, values));
+                }
             }
 
             host.Window.FormClosed += (sender, e) =>

@@ -29,6 +29,26 @@ namespace VALNEVIK.CSS
             public SideBarItem RefreshItem;
         }
 
+        /// <summary>The screen of one contact, client, employee or assignment: the plug-in's client forms as its tabs.</summary>
+        private class RecordScreen : UserControl
+        {
+            public readonly TabControl Tabs = new TabControl { Dock = DockStyle.Fill };
+
+            /// <summary>The sidebar groups of each client form's tab.</summary>
+            public readonly Dictionary<TabPage, SideBarGroup[]> ClientFormGroups = new Dictionary<TabPage, SideBarGroup[]>();
+
+            public RecordScreen(string text)
+            {
+                Text = text;
+                Controls.Add(Tabs);
+            }
+
+            public IList<ICSSClientFormPlugIn> ClientForms
+            {
+                get { return Tabs.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ICSSClientFormPlugIn>()).ToList(); }
+            }
+        }
+
         private readonly Dictionary<TabPage, HostedScreen> _screens = new Dictionary<TabPage, HostedScreen>();
         private readonly List<KeyValuePair<CSSTabSideBarItems, SideBarGroup[]>> _tabSideBars = new List<KeyValuePair<CSSTabSideBarItems, SideBarGroup[]>>();
         private readonly List<KeyValuePair<EntityType, int>> _openedRecords = new List<KeyValuePair<EntityType, int>>();
@@ -360,33 +380,40 @@ namespace VALNEVIK.CSS
         }
 
         /// <summary>
-        /// Shows a child screen for the record of the given id in the area of the property bag;
-        /// false when the screen is not offered in that area or the employee may not see it.
+        /// Shows the record's screen in the main area: each of the plug-ins' client forms offered in the record's
+        /// area as a tab, and the plug-ins' sidebar items of that area with the record's ids.
         /// </summary>
-        public bool ShowClientForm(ICSSClientFormPlugIn clientForm, PropertyBag propertyBag, int id)
+        public void OpenRecord(EntityType entityType, int id)
         {
-            AvailableAreaAttribute areaAttribute = (AvailableAreaAttribute)Attribute.GetCustomAttribute(clientForm.GetType(), typeof(AvailableAreaAttribute));
-            if (areaAttribute != null && (areaAttribute.Area & propertyBag.AvailableArea) == AvailableArea.None)
+            _openedRecords.Add(new KeyValuePair<EntityType, int>(entityType, id));
+            PropertyBag propertyBag = CreateRecordPropertyBag(entityType, id);
+            RecordScreen record = new RecordScreen(string.Format("{0} {1}", entityType, id));
+            TabPage page = AddToMainArea(record);
+            IEnumerable<ICSSClientFormPlugIn> clientForms = PlugInClasses(typeof(ICSSClientFormPlugIn))
+                .Where(t => IsOfferedIn(t, propertyBag.AvailableArea))
+                .Select(t => (ICSSClientFormPlugIn)Activator.CreateInstance(t))
+                .OrderBy(f => f.Position)
+                .ToList();
+            foreach (ICSSClientFormPlugIn clientForm in clientForms)
             {
-                return false;
+                if (!ShowClientForm(record, clientForm, propertyBag, id))
+                {
+                    ((Control)clientForm).Dispose();
+                }
             }
-            ICSSPropertyBag propertyBagUser = clientForm as ICSSPropertyBag;
-            if (propertyBagUser != null)
+            List<SideBarGroup> groups = new List<SideBarGroup>();
+            foreach (Type type in PlugInClasses(typeof(CSSTabSideBarItems)))
             {
-                propertyBagUser.PropertyBag(propertyBag);
+                CSSTabSideBarItems sideBarItems = (CSSTabSideBarItems)Activator.CreateInstance(type);
+                if ((sideBarItems.Area & propertyBag.AvailableArea) != AvailableArea.None)
+                {
+                    sideBarItems.PropertyBag = propertyBag;
+                    groups.AddRange(sideBarItems.AddItems());
+                }
             }
-            if (!clientForm.CheckSecurityPermission(propertyBag.AvailableArea))
-            {
-                return false;
-            }
-            Control screen = (Control)clientForm;
-            TabPage page = AddToMainArea(screen);
-            clientForm.LoadClient(id, this);
-            screen.Visible = true;
-            clientForm.RefreshForm();
-            ICSSChildSideBarItems sideBarItems = clientForm as ICSSChildSideBarItems;
-            AddScreen(page, screen, sideBarItems == null ? null : sideBarItems.GetSideBarItems(), null);
-            return true;
+            record.Tabs.SelectedIndexChanged += (sender, e) => ShowSideBar();
+            AddScreen(page, record, groups, null);
+            _statusLabel.Text = string.Format("Opened {0} {1}", entityType, id);
         }
 
         /// <summary>
@@ -408,6 +435,13 @@ namespace VALNEVIK.CSS
             else if (clientForm != null)
             {
                 clientForm.CloseForm(this, new CSSChildEventArgs());
+            }
+            else if (screen is RecordScreen)
+            {
+                foreach (ICSSClientFormPlugIn recordClientForm in ((RecordScreen)screen).ClientForms)
+                {
+                    recordClientForm.CloseForm(this, new CSSChildEventArgs());
+                }
             }
             if (!screen.IsDisposed)
             {
@@ -479,25 +513,32 @@ namespace VALNEVIK.CSS
         private TabPage AddToMainArea(Control screen)
         {
             EnsureWindow();
+            TabPage page = AddPage(_mainArea, screen, RemovePage);
+            if (!_window.Visible)
+            {
+                _window.Show();
+            }
+            return page;
+        }
+
+        /// <summary>Adds the screen as a new page in front of the tabs; removed is called with the page when the screen closes.</summary>
+        private static TabPage AddPage(TabControl tabs, Control screen, Action<TabPage> removed)
+        {
             Form form = screen as Form;
             TabPage page = new TabPage(screen.Text);
             if (form != null)
             {
                 form.TopLevel = false;
                 form.FormBorderStyle = FormBorderStyle.None;
-                form.FormClosed += (sender, e) => RemovePage(page);
+                form.FormClosed += (sender, e) => removed(page);
             }
             screen.Dock = DockStyle.Fill;
             screen.TextChanged += (sender, e) => page.Text = screen.Text;
-            screen.Disposed += (sender, e) => RemovePage(page);
-            // The page takes the main area's size first, so the screen's anchored controls are not squeezed to a new page's default size.
-            _mainArea.TabPages.Add(page);
+            screen.Disposed += (sender, e) => removed(page);
+            // The page takes the tabs' size first, so the screen's anchored controls are not squeezed to a new page's default size.
+            tabs.TabPages.Add(page);
             page.Controls.Add(screen);
-            _mainArea.SelectedTab = page;
-            if (!_window.Visible)
-            {
-                _window.Show();
-            }
+            tabs.SelectedTab = page;
             return page;
         }
 
@@ -545,6 +586,15 @@ namespace VALNEVIK.CSS
                 {
                     AddSideBarGroup(group, hosted.Screen);
                 }
+                RecordScreen record = hosted.Screen as RecordScreen;
+                SideBarGroup[] clientFormGroups;
+                if (record != null && record.Tabs.SelectedTab != null && record.ClientFormGroups.TryGetValue(record.Tabs.SelectedTab, out clientFormGroups))
+                {
+                    foreach (SideBarGroup group in clientFormGroups.Where(g => g != null && g.Visible))
+                    {
+                        AddSideBarGroup(group, record.Tabs.SelectedTab.Controls[0]);
+                    }
+                }
                 AddTitle(hosted.Screen.Text);
                 if (hosted.RefreshItem != null)
                 {
@@ -554,6 +604,10 @@ namespace VALNEVIK.CSS
                 if (clientForm != null)
                 {
                     AddTask("Save", (sender, e) => SaveScreen(clientForm));
+                }
+                else if (record != null)
+                {
+                    AddTask("Save", (sender, e) => record.ClientForms.All(SaveScreen));
                 }
                 AddTask("Close", (sender, e) => CloseScreen(hosted.Screen));
             }
@@ -614,13 +668,104 @@ namespace VALNEVIK.CSS
             return menuItem;
         }
 
-        private void OpenRecord(EntityType entityType, int id)
+        /// <summary>
+        /// Shows a child screen as a tab of the record screen for the record of the given id in the area of
+        /// the property bag; false when the screen is not offered in that area or the employee may not see it.
+        /// </summary>
+        private bool ShowClientForm(RecordScreen record, ICSSClientFormPlugIn clientForm, PropertyBag propertyBag, int id)
         {
-            _openedRecords.Add(new KeyValuePair<EntityType, int>(entityType, id));
-            if (_statusLabel != null)
+            AvailableAreaAttribute areaAttribute = (AvailableAreaAttribute)Attribute.GetCustomAttribute(clientForm.GetType(), typeof(AvailableAreaAttribute));
+            if (areaAttribute != null && (areaAttribute.Area & propertyBag.AvailableArea) == AvailableArea.None)
             {
-                _statusLabel.Text = string.Format("Opened {0} {1}", entityType, id);
+                return false;
             }
+            ICSSPropertyBag propertyBagUser = clientForm as ICSSPropertyBag;
+            if (propertyBagUser != null)
+            {
+                propertyBagUser.PropertyBag(propertyBag);
+            }
+            if (!clientForm.CheckSecurityPermission(propertyBag.AvailableArea))
+            {
+                return false;
+            }
+            Control screen = (Control)clientForm;
+            TabPage page = AddPage(record.Tabs, screen, p =>
+                {
+                    if (record.Disposing || record.IsDisposed)
+                    {
+                        return;
+                    }
+                    record.ClientFormGroups.Remove(p);
+                    record.Tabs.TabPages.Remove(p);
+                    ShowSideBar();
+                });
+            clientForm.LoadClient(id, this);
+            screen.Visible = true;
+            clientForm.RefreshForm();
+            ICSSChildSideBarItems sideBarItems = clientForm as ICSSChildSideBarItems;
+            SideBarGroup[] groups = sideBarItems == null ? null : sideBarItems.GetSideBarItems();
+            record.ClientFormGroups[page] = groups ?? new SideBarGroup[0];
+            foreach (SideBarGroup group in record.ClientFormGroups[page].Where(g => g != null))
+            {
+                group.Changed += (sender, e) => ShowSideBar();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The property bag of a record's screen: its area, its id and the ids of it the plug-in reads, the contact
+        /// of a client or employee and the client of an assignment with that client's contact.
+        /// </summary>
+        private static PropertyBag CreateRecordPropertyBag(EntityType entityType, int id)
+        {
+            VALNEVIK.DAL.DAL dal = (VALNEVIK.DAL.DAL)CssContext.Instance.GetDAL(null);
+            PropertyBag propertyBag = new PropertyBag { AvailableArea = (AvailableArea)Enum.Parse(typeof(AvailableArea), entityType.ToString()), Id = id };
+            object contactId = null;
+            object clientId = null;
+            switch (entityType)
+            {
+                case EntityType.Contact:
+                    contactId = id;
+                    break;
+                case EntityType.Client:
+                    clientId = id;
+                    break;
+                case EntityType.Employee:
+                    propertyBag["EmployeeId"] = id;
+                    contactId = dal.ExecScalar("select contactid from employee where employeeid = @id", "id", id);
+                    break;
+                case EntityType.Assignment:
+                    propertyBag.AssignmentId = id;
+                    clientId = dal.ExecScalar("select clientid from assignment where assignmentid = @id", "id", id);
+                    break;
+            }
+            if (clientId != null)
+            {
+                propertyBag.ClientId = Convert.ToInt32(clientId);
+                contactId = dal.ExecScalar("select contactid from client where clientid = @id", "id", clientId);
+            }
+            if (contactId != null)
+            {
+                propertyBag.ContactId = Convert.ToInt32(contactId);
+            }
+            return propertyBag;
+        }
+
+        /// <summary>The classes of the loaded plug-ins (the assemblies built against the host's interfaces) that are of the given type.</summary>
+        private static IEnumerable<Type> PlugInClasses(Type type)
+        {
+            string hostAssembly = typeof(ICSSHost).Assembly.GetName().Name;
+            return AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == hostAssembly))
+                .SelectMany(a => a.GetTypes())
+                .Where(t => t.IsClass && !t.IsAbstract && type.IsAssignableFrom(t));
+        }
+
+        /// <summary>True when the client form class names the area among its AvailableArea.</summary>
+        private static bool IsOfferedIn(Type clientFormType, AvailableArea area)
+        {
+            AvailableAreaAttribute areaAttribute = (AvailableAreaAttribute)Attribute.GetCustomAttribute(clientFormType, typeof(AvailableAreaAttribute));
+            return areaAttribute != null && (areaAttribute.Area & area) != AvailableArea.None;
         }
 
         private static string PublishToPortal(string fileLocation, string fileName)

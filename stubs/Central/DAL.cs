@@ -1,4 +1,6 @@
-// Stand-in for the host program Central: the data access details of the current login (VALNEVIK.DAL).
+// Stand-in for the host program Central: the database of the current login and the host's own look-ups in it (VALNEVIK.DAL).
+using System;
+using Npgsql;
 using VALNEVIK.CSS;
 
 namespace VALNEVIK.DAL
@@ -14,6 +16,25 @@ namespace VALNEVIK.DAL
 
         public string ConnectionKey { get; private set; }
         public string ConnectionString { get; private set; }
+
+        /// <summary>
+        /// The first value of the first row the select returns; null when there is no row or the value is null.
+        /// nameValues are the parameter names and values in pairs.
+        /// </summary>
+        public object ExecScalar(string sql, params object[] nameValues)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                {
+                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+                }
+                conn.Open();
+                object value = cmd.ExecuteScalar();
+                return value == DBNull.Value ? null : value;
+            }
+        }
     }
 
     public static class DALHelper

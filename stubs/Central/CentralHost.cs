@@ -600,12 +600,7 @@ namespace VALNEVIK.CSS
                 {
                     AddTask("Refresh", (sender, e) => hosted.RefreshItem.CallBack(hosted.Screen, new SideBarEventArgs(hosted.RefreshItem, e)));
                 }
-                ICSSClientFormPlugIn clientForm = hosted.Screen as ICSSClientFormPlugIn;
-                if (clientForm != null)
-                {
-                    AddTask("Save", (sender, e) => SaveScreen(clientForm));
-                }
-                else if (record != null)
+                if (record != null)
                 {
                     AddTask("Save", (sender, e) => record.ClientForms.All(SaveScreen));
                 }

@@ -709,7 +709,7 @@ select v.documentid, v.referenceno, v.contactname, v.title, v.authorname, v.assi
        case when v.isapprovalrequired then 'Yes' else 'No' end, ct.relationshiptype, v.portalfileid,
        v.publishedonline,
        case when v.onlinestorefiledeleted then 'Online File Deleted'
-            when v.publishedonline and v.onlinestorefilecategory = 'Signed' then 'Digitally Signed'
+            when v.onlinestorefileid is not null and v.onlinestorefilecategory = 'signed' then 'Digitally Signed'
             when v.publishedonline then 'Current Version Published'
             when v.anyversionpublishedonline then 'Other Version Published'
             else '' end,

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.BO.DMBusiness.PracticeOnlineService;
+using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.DM.Tests.Support;
 using VALNEVIK.KM.Lib.Core;
 using Xunit;
@@ -70,6 +72,22 @@ namespace VALNEVIK.KM.DM.Tests.Business
             {
                 Db.Scalar("update dm_audittype set customenabled = true where activity = @p0", DMAuditTrail.Activity_View);
             }
+        }
+
+        [Fact]
+        public void Documents_list_shows_a_version_signed_online_as_digitally_signed()
+        {
+            // The DM administrator, who may read every document, as the list is read for the logged-in employee.
+            BePrimaryKey admin = new BePrimaryKey(1);
+            int contact = Db.NewContact("Client " + Db.Unique());
+            DMDocument doc = Docs.Add(admin.ToInt(), "to be signed", contact);
+
+            new OnlineFileStoreService().SynchronizeOnlineSignedDocument(doc.DocumentId, Docs.Version1, Guid.NewGuid(), "signed.pdf",
+                DateTime.Now, admin.ToInt());
+
+            DMContactDocumentsTDSet list = DMContactDocumentsTDSet.GetDocuments(new BePrimaryKey(contact), BePrimaryKey.NULL_PRIMARY_KEY,
+                BePrimaryKey.NULL_PRIMARY_KEY, false, DateTime.Today.AddYears(-1), false, admin, string.Empty, 0, 0, false);
+            Assert.Equal("Digitally Signed", list.Document.Rows[0][DMContactDocumentsTDSet.COL_PUBLISHEDONLINESTATUS]);
         }
 
         /// <summary>The document's audit rows, oldest first, as "activity by employee".</summary>

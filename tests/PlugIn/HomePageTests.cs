@@ -38,6 +38,14 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
         }
 
         [Fact]
+        public void Administration_lists_a_document_created_today_among_all_outstanding_documents()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "not complete yet");
+
+            AssertListed<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
         public void Mail_Centre_lists_a_complete_document_awaiting_dispatch_by_post()
         {
             DMDocument doc = Docs.Add(LoggedIn.ToInt(), "send me", sendViaPost: true, status: DocumentStatus.Complete);

@@ -343,7 +343,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			VALNEVIKGridFilterCondition filter = new VALNEVIKGridFilterCondition(gridAllOutstandingDoc.RootTable.Columns[gCol.Index],
 									VALNEVIKConditionOperator.GreaterThanOrEqualTo, calDateFrom.Value);
 			filter.AddCondition(VALNEVIKLogicalOperator.And, new VALNEVIKGridFilterCondition(gridAllOutstandingDoc.RootTable.Columns[gCol.Index],
-													VALNEVIKConditionOperator.LessThanOrEqualTo, calDateTo.Value));
+													VALNEVIKConditionOperator.LessThanOrEqualTo, DateUtil.MakeEndOfDate(calDateTo.Value)));
 			gridAllOutstandingDoc.RootTable.ApplyFilter(filter);
 
 			//Init Control

@@ -630,6 +630,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             // 
             // cmbDef_FC_Assignment
             // 
+            this.cmbDef_FC_Assignment.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cmbDef_FC_Assignment.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
             this.cmbDef_FC_Assignment.Location = new System.Drawing.Point(12, 343);
             this.cmbDef_FC_Assignment.Name = "cmbDef_FC_Assignment";
@@ -815,6 +816,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             // 
             // cmbDef_FC_Clients
             // 
+            this.cmbDef_FC_Clients.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cmbDef_FC_Clients.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
             this.cmbDef_FC_Clients.Location = new System.Drawing.Point(12, 343);
             this.cmbDef_FC_Clients.Name = "cmbDef_FC_Clients";
@@ -1053,6 +1055,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             // 
             // cmbDef_FC_Contacts
             // 
+            this.cmbDef_FC_Contacts.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.cmbDef_FC_Contacts.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
             this.cmbDef_FC_Contacts.Location = new System.Drawing.Point(12, 343);
             this.cmbDef_FC_Contacts.Name = "cmbDef_FC_Contacts";

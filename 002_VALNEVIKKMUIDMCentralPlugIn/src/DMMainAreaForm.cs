@@ -149,6 +149,14 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             this.RestoreCurrentView();
         }
 
+        /// <summary>
+        /// Resetting the page puts the checked-out documents grid back to its default layout.
+        /// </summary>
+        protected override void RestoreDefaultHomepage()
+        {
+            dmMainHomePageControl1.RefreshGridLayout();
+        }
+
         #region Fields
 
         private ICSSHost _objCssContextHost;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
@@ -59,6 +60,23 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
             DMDocument doc = CheckedOutDocument();
 
             AssertListed<DMMyCheckedOutDocsHomePageForm>(new DMMyCheckedOutDocsHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void Analyse_Documents_Restore_Default_View_puts_back_the_default_grid_layout()
+        {
+            using (Screens screens = new Screens())
+            {
+                DMMainAreaForm page = screens.Open<DMMainAreaForm>(new DMMainFrameworkForm());
+                Assert.True(page != null, "DMMainAreaForm did not open; " + screens.Dialogs);
+                DataGridViewColumn column = Screens.Find<DataGridView>(page).Single().Columns[0];
+                int defaultWidth = column.Width;
+                column.Width = defaultWidth + 100;
+
+                screens.ClickTask("Restore Default View");
+
+                Assert.Equal(defaultWidth, column.Width);
+            }
         }
 
         private static DMDocument CheckedOutDocument()

@@ -49,6 +49,15 @@ namespace VALNEVIK.KM.DM.Tests.Support
             return Host.Screens.OfType<T>().LastOrDefault();
         }
 
+        /// <summary>Clicks the host's sidebar task of the screen in front, as the user does.</summary>
+        public void ClickTask(string text)
+        {
+            LinkLabel task = Find<LinkLabel>(Host.Window).First(l => l.Text == text);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(task, new object[] { new LinkLabelLinkClickedEventArgs(task.Links[0]) });
+            Settle();
+        }
+
         /// <summary>Lets WinForms process what is waiting (loads, layout, timers).</summary>
         public static void Settle()
         {

@@ -16,10 +16,12 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
     {
         private System.ComponentModel.IContainer components;
         private VALNEVIK.KM.UI.CommonUI.DM.UserControls.MyCheckedOutDocControl myCheckedOutDocControl;
+        private readonly string _defaultGridLayoutXml;
 
         public DMMainHomePageControl()
         {
             InitializeComponent();
+            _defaultGridLayoutXml = myCheckedOutDocControl.GetMainGridLayoutXml();
 
             // Keeps the panel from shrinking below the shared home-page minimum.
             MinimumSize = DMBaseHomePageControl.MinSize;
@@ -139,6 +141,14 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
             // WriteRaw inserts the layout XML unescaped, so it becomes child markup of the
             // customisation element that RestoreCustomisation later reads back through InnerXml.
             xmlWriter.WriteRaw(xml);            
+        }
+
+        /// <summary>
+        /// Puts the grid back to the layout it was built with
+        /// </summary>
+        public override void RefreshGridLayout()
+        {
+            myCheckedOutDocControl.RestoreMainGridLayout(_defaultGridLayoutXml);
         }
 
         protected override void Dispose(bool disposing)

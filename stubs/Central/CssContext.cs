@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Npgsql;
 using VALNEVIK.CSSInterface;
 
 namespace VALNEVIK.CSS
@@ -100,7 +101,29 @@ namespace VALNEVIK.CSS
                 {
                     return new CSSFindResult[0];
                 }
-                return new[] { new CSSFindResult(id, entityType + " " + id) };
+                return new[] { new CSSFindResult(id, FindName(entityType, id)) };
+            }
+        }
+
+        /// <summary>
+        /// The name of a found contact or employee, read from the database of the current login;
+        /// other records are named by their kind and id.
+        /// </summary>
+        private string FindName(EntityType entityType, int id)
+        {
+            string sql = entityType == EntityType.Employee
+                ? "select c.fullname from employee e join contact c on c.contactid = e.contactid where e.employeeid = @id"
+                : entityType == EntityType.Contact ? "select fullname from contact where contactid = @id" : null;
+            if (sql == null)
+            {
+                return entityType + " " + id;
+            }
+            using (NpgsqlConnection conn = new NpgsqlConnection(CurrentLogin.ConnectionString))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddWithValue("id", id);
+                conn.Open();
+                return Convert.ToString(cmd.ExecuteScalar());
             }
         }
     }

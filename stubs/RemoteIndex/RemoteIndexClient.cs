@@ -212,6 +212,9 @@ namespace VALNEVIK.KM.RemoteIndex.Client
             if (isText || isOpenXml)
             {
                 string tempFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+                // The file store's messages are turned off while indexing, as the migration does:
+                // a file that cannot be copied is only logged.
+                FileStoreManager.GetInstance().ShowErrorMessageEnabled = false;
                 try
                 {
                     if (FileStoreManager.GetInstance().FileStore.CopyFileFromFileStore(
@@ -231,6 +234,7 @@ namespace VALNEVIK.KM.RemoteIndex.Client
                 }
                 finally
                 {
+                    FileStoreManager.GetInstance().ShowErrorMessageEnabled = true;
                     if (File.Exists(tempFile))
                     {
                         File.Delete(tempFile);

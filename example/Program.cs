@@ -10,7 +10,6 @@ using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
-using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 
 namespace DMExample
 {
@@ -56,7 +55,11 @@ namespace DMExample
             }
 
             // Central opens the home page at login; a screen named on the command line opens beside it.
-            host.Register(new DMMyDocumentsHomePageFrameworkForm());
+            IAddonStandardHomepage homePage = new MyDocumentsHomePage();
+            if (homePage.HasPermission)
+            {
+                host.Register(homePage.MetaForm);
+            }
             if (args.Length > 0)
             {
                 Type formType = typeof(DMApplet).Assembly.GetTypes().First(t => t.Name == args[0] && typeof(FrameworkForm).IsAssignableFrom(t));

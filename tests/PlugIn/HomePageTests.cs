@@ -27,7 +27,10 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 DocumentStatus.AwaitingApproval.DocumentStatusId, approver, string.Empty, LoggedIn, BePrimaryKey.NULL_PRIMARY_KEY,
                 DateTime.Today.AddDays(3), doc.Title, LoggedIn);
 
-            AssertListed<DMMyDocumentsHomePageForm>(new DMMyDocumentsHomePageFrameworkForm(), doc.Title);
+            // Opened as Central opens the add-on's standard home page at login.
+            IAddonStandardHomepage homePage = new MyDocumentsHomePage();
+            Assert.True(homePage.HasPermission);
+            AssertListed<DMMyDocumentsHomePageForm>(homePage.MetaForm, doc.Title);
         }
 
         [Fact]

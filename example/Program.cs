@@ -35,6 +35,7 @@ namespace DMExample
                 UserName = settings["UserName"]
             };
             CentralHost host = new CentralHost();
+            host.LoginWithMyValnevik = settings.ContainsKey("LoginWithMyValnevik") && settings["LoginWithMyValnevik"] == "1";
             CssContext.Instance.Host = host;
             return host;
         }

@@ -6,17 +6,17 @@
 insert into configuration (keyname, keyvalue) values
     ('DMFileStore', :'filestore'),
     ('DMFileStoreType', 'FileSystem'),
-    ('DMFileStoreServer', ''),
+    ('DMFileStoreServer', 'localhost'),
     ('DMFileStoreServerPort', '8080'),
     ('DMIndexingServicePort', '8081'),
-    ('DMUseIndexingOptimize', 'No'),
+    ('DMUseIndexingOptimize', '0'),
     ('DM_Laptop_FileStoreOverRide', '0'),
     ('DocumentTabViewMode', 'DocumentView'),
     ('DocumentCreationStartUpPath', ''),
     ('DocumentCreationClient', ''),
     ('DocumentCreationContact', ''),
     ('DocumentCreationAssignment', ''),
-    ('PracticeOnlineFeatureEnabled', 'No'),
+    ('PracticeOnlineFeatureEnabled', '1'),
     ('IntranetDocumentStoreLocation', :'intranet');
 
 insert into phonenumtype (phonenumtypeid, description, isemail, isprimaryemail) values
@@ -91,6 +91,10 @@ select t.description, t.description, a.applicationid, a.applicationid
 
 update dm_application a set defaultdocumenttypeid = t.documenttypeid
   from dm_documenttype t where t.applicationid = a.applicationid;
+
+-- The code stores the default e-mail document type by its id.
+update dm_configuration set keyvalue = (select documenttypeid::varchar from dm_documenttype where name = 'Email')
+ where keyname = 'DEFAULT_EMAIL_DOCTYPE';
 
 -- Audit trail activities (activitytype: Action or Value).
 insert into dm_audittype (activity, activitytype) values

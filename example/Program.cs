@@ -10,7 +10,6 @@ using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
 using VALNEVIK.KM.UI.DMCentralPlugIn.Classes;
-using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 
 namespace DMExample
 {
@@ -36,6 +35,7 @@ namespace DMExample
                 UserName = settings["UserName"]
             };
             CentralHost host = new CentralHost();
+            host.LoginWithMyValnevik = settings.ContainsKey("LoginWithMyValnevik") && settings["LoginWithMyValnevik"] == "1";
             CssContext.Instance.Host = host;
             return host;
         }
@@ -56,7 +56,11 @@ namespace DMExample
             }
 
             // Central opens the home page at login; a screen named on the command line opens beside it.
-            host.Register(new DMMyDocumentsHomePageFrameworkForm());
+            IAddonStandardHomepage homePage = new MyDocumentsHomePage();
+            if (homePage.HasPermission)
+            {
+                host.Register(homePage.MetaForm);
+            }
             if (args.Length > 0)
             {
                 // A contact, client, employee or assignment and its id, e.g. "Employee 1", opens that record's screen.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
@@ -26,13 +27,24 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 DocumentStatus.AwaitingApproval.DocumentStatusId, approver, string.Empty, LoggedIn, BePrimaryKey.NULL_PRIMARY_KEY,
                 DateTime.Today.AddDays(3), doc.Title, LoggedIn);
 
-            AssertListed<DMMyDocumentsHomePageForm>(new DMMyDocumentsHomePageFrameworkForm(), doc.Title);
+            // Opened as Central opens the add-on's standard home page at login.
+            IAddonStandardHomepage homePage = new MyDocumentsHomePage();
+            Assert.True(homePage.HasPermission);
+            AssertListed<DMMyDocumentsHomePageForm>(homePage.MetaForm, doc.Title);
         }
 
         [Fact]
         public void Administration_lists_a_document_checked_out()
         {
             DMDocument doc = CheckedOutDocument();
+
+            AssertListed<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void Administration_lists_a_document_created_today_among_all_outstanding_documents()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "not complete yet");
 
             AssertListed<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm(), doc.Title);
         }
@@ -51,6 +63,23 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
             DMDocument doc = CheckedOutDocument();
 
             AssertListed<DMMyCheckedOutDocsHomePageForm>(new DMMyCheckedOutDocsHomePageFrameworkForm(), doc.Title);
+        }
+
+        [Fact]
+        public void Analyse_Documents_Restore_Default_View_puts_back_the_default_grid_layout()
+        {
+            using (Screens screens = new Screens())
+            {
+                DMMainAreaForm page = screens.Open<DMMainAreaForm>(new DMMainFrameworkForm());
+                Assert.True(page != null, "DMMainAreaForm did not open; " + screens.Dialogs);
+                DataGridViewColumn column = Screens.Find<DataGridView>(page).Single().Columns[0];
+                int defaultWidth = column.Width;
+                column.Width = defaultWidth + 100;
+
+                screens.ClickTask("Restore Default View");
+
+                Assert.Equal(defaultWidth, column.Width);
+            }
         }
 
         private static DMDocument CheckedOutDocument()

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Npgsql;
 using VALNEVIK.CSSInterface;
 
 namespace VALNEVIK.CSS
@@ -118,13 +117,7 @@ namespace VALNEVIK.CSS
             {
                 return entityType + " " + id;
             }
-            using (NpgsqlConnection conn = new NpgsqlConnection(CurrentLogin.ConnectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddWithValue("id", id);
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return Convert.ToString(((VALNEVIK.DAL.DAL)GetDAL(null)).ExecScalar(sql, "id", id));
         }
     }
 

@@ -133,7 +133,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
                 info.IsSent = true;
                 info.SentDate = DateTime.Now;
                 info.UpdateToDB();
-                DMAuditTrail.AddAuditTrail(item.DocumentId, item.VersionId, "Mark As Sent");
+                DMAuditTrail.AddAuditTrail(item.DocumentId, item.VersionId, DMAuditTrail.Activity_Mark_as_Sent);
             });
         }
     }

@@ -58,7 +58,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
             {
                 if (DocumentManager.Document_Import_AsNewVersion(DocumentId, EmployeeLoginId, EmployeeLoginId, fileName))
                 {
-                    DMAuditTrail.AddAuditTrail(DocumentId, DMDocument.GetCurrentVersion(DocumentId), "New Version");
+                    DMAuditTrail.AddAuditTrail(DocumentId.ToInt(), new DMDocument(DocumentId).MaxVersion, DMAuditTrail.Activity_New_Version);
                     DialogResult = DialogResult.OK;
                 }
             }

@@ -74,7 +74,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents
                     return false;
                 }
                 bool success = DocumentManager.TryCheckIn(docId, versionId, employeeId, info.CheckedOutLocation);
-                if (success) DMAuditTrail.AddAuditTrail(docId, versionId, "Check In");
+                if (success) DMAuditTrail.AddAuditTrail(docId, versionId, DMAuditTrail.Activity_Check_In_Replace_Original);
                 return success;
             });
         }
@@ -96,7 +96,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents
             return CommandHelper.Run(parentForm, "Cmd_UndoCheckOut", delegate
             {
                 bool success = DocumentManager.Document_UndoCheckOut(docId, versionId, employeeId);
-                if (success) DMAuditTrail.AddAuditTrail(docId, versionId, "Undo Check Out");
+                if (success) DMAuditTrail.AddAuditTrail(docId, versionId, DMAuditTrail.Activity_Undo_Checkout);
                 return success;
             });
         }
@@ -194,9 +194,10 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Commands.Documents
                     {
                         return false;
                     }
+                    string previousTitle = doc.Title;
                     doc.Title = title.Text.Trim();
                     doc.UpdateDocument();
-                    DMAuditTrail.AddAuditTrail(docId, versionId, "Properties");
+                    DMAuditTrail.AddAuditTrail(docId, versionId, DMAuditTrail.Activity_Title, Central.Instance.LoginEmployeeKey, DateTime.Now, previousTitle, doc.Title);
                     return true;
                 }
             });

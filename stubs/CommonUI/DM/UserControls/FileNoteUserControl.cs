@@ -39,7 +39,10 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.UserControls
             buttons.Controls.Add(btnCancel);
             Controls.Add(txtDetails);
             Controls.Add(lstLinkedItems);
-            Controls.Add(txtSubject);
+            // The subject box leaves room at its right for the error icon of an empty subject.
+            Panel subject = new Panel { Dock = DockStyle.Top, Height = txtSubject.Height, Padding = new Padding(0, 0, 20, 0) };
+            subject.Controls.Add(txtSubject);
+            Controls.Add(subject);
             Controls.Add(new Label { Text = "Subject", Dock = DockStyle.Top, Height = 18 });
             Controls.Add(buttons);
         }

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.BO.DMBusiness.FileStore;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.Lib.Core.Util;
@@ -175,6 +176,37 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
         {
             AddItem(new Item { DocumentId = documentId, VersionId = BePrimaryKey.NULL_PRIMARY_KEY, Title = title, ApplicationTypeName = applicationTypeName });
         }
+
+        /// <summary>Links the documents by a new file note, filed with the first of them, whose attachment list names them.</summary>
+        protected override bool DoAction()
+        {
+            if (_items.Count == 0) return true;
+            List<string> references = new List<string>();
+            if (!ForEach("LinkDocumentsForm", delegate(Item item)
+            {
+                item.VersionId = DMDocument.GetCurrentVersion(item.DocumentId);
+                references.Add(DMDocument.MakeReferenceNumber(item.DocumentId, item.VersionId));
+            }))
+            {
+                return false;
+            }
+            DMDocument first = new DMDocument(_items[0].DocumentId);
+            DMDocument note = new DMDocument();
+            note.Title = "Linked documents";
+            note.FilingCabinetId = first.FilingCabinetId;
+            note.CentralContactId = first.CentralContactId;
+            note.CentralAssignmentId = first.CentralAssignmentId;
+            note.DocumentTypeId = new BePrimaryKey(DMApplication.GetApplicationDocType(DMApplication.APP_NAME_CENTRAL));
+            BePrimaryKey employeeId = Central.Instance.LoginEmployeeKey;
+            ErrorCollection errors = note.AddNewFileNoteDocumentToDB(employeeId, DateTime.Now, employeeId, null, false, null, false,
+                employeeId, DateTime.Now, DocumentStatus.InProgress, string.Join(";", references.ToArray()), string.Empty, string.Empty);
+            if (errors.Count > 0)
+            {
+                DMMessageBox.ShowErrorMessage(this, errors[0].Message);
+                return false;
+            }
+            return ForEach("LinkDocumentsForm", delegate(Item item) { DMAuditTrail.AddAuditTrail(item.DocumentId, item.VersionId, DMAuditTrail.Activity_Link_document); });
+        }
     }
 
     public class SendViaEmailForm : DocumentActionForm
@@ -187,6 +219,20 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
         public void AddDocumentForSendViaEmail(BePrimaryKey documentId, BePrimaryKey versionId, BePrimaryKey contactId, string applicationTypeName)
         {
             AddItem(new Item { DocumentId = documentId, VersionId = versionId, ContactId = contactId, Title = new DMDocument(documentId).Title, ApplicationTypeName = applicationTypeName });
+        }
+
+        /// <summary>Hands each version's file to the business layer's e-mail creation, addressed to the document's contact.</summary>
+        protected override bool DoAction()
+        {
+            return ForEach("SendViaEmailForm", delegate(Item item)
+            {
+                string fileName = string.Empty;
+                if (DocumentManager.Document_Get(item.DocumentId, item.VersionId, Central.Instance.LoginEmployeeKey, string.Empty, ref fileName))
+                {
+                    DMFile.SendNewEmail(item.DocumentId.ToInt(), item.Title, string.Empty, fileName);
+                    RequireRefreshParentView = true;
+                }
+            });
         }
     }
 }

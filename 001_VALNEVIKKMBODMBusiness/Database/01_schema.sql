@@ -188,11 +188,14 @@ create table activityaction (
     completed       boolean not null default false
 );
 
--- Standard documents (precedents).
+-- Standard documents (precedents) and stationery of the practice intranet; their files are in
+-- IntranetDocumentStoreLocation.
 create table t_docs (
     id              serial primary key,
     vc_name         varchar(255),
-    vc_filename     varchar(255)
+    vc_filename     varchar(255),
+    b_stationery    boolean not null default false,
+    i_documenttypeid int
 );
 
 -- Central's own document register (VPM documents) and assignment documents, read by migration.
@@ -501,13 +504,4 @@ create table dm_migrationmappingprofile (
     mapid           serial primary key,
     mapname         varchar(100),
     mapxml          text
-);
-
--- Standards and stationery of the practice intranet; their files are in IntranetDocumentStoreLocation.
-create table intranetdocument (
-    documentid        serial primary key,
-    title             varchar(255) not null,
-    physicalfilename  varchar(255) not null,
-    isstationery      boolean not null default false,
-    documenttypeid    int
 );

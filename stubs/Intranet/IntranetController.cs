@@ -19,12 +19,12 @@ namespace VALNEVIK.KM.Intranet.API
     }
 
     /// <summary>
-    /// The documents are the rows of table intranetdocument; the document store is the folder
-    /// named by configuration value IntranetDocumentStoreLocation.
+    /// The documents are the rows of table t_docs; the document store is the folder named by
+    /// configuration value IntranetDocumentStoreLocation.
     /// </summary>
     public class IntranetController
     {
-        private const string DocumentColumns = "select documentid, title, physicalfilename, isstationery from intranetdocument ";
+        private const string DocumentColumns = "select id, vc_name, vc_filename, b_stationery from t_docs ";
         private readonly string _connectionString;
 
         public IntranetController(string connectionString)
@@ -46,14 +46,14 @@ namespace VALNEVIK.KM.Intranet.API
         /// <summary>Null for an unknown document.</summary>
         public DocumentInfo GetDocumentInfo(int documentId)
         {
-            List<DocumentInfo> found = Read(DocumentColumns + "where documentid = @documentid", "documentid", documentId);
+            List<DocumentInfo> found = Read(DocumentColumns + "where id = @id", "id", documentId);
             return found.Count > 0 ? found[0] : null;
         }
 
         /// <summary>The standards or the stationery, by title; documentTypeId 0 gives those of every type.</summary>
         internal List<DocumentInfo> GetDocuments(bool stationery, int documentTypeId)
         {
-            return Read(DocumentColumns + "where isstationery = @stationery and (@documenttypeid = 0 or documenttypeid = @documenttypeid) order by title",
+            return Read(DocumentColumns + "where b_stationery = @stationery and (@documenttypeid = 0 or i_documenttypeid = @documenttypeid) order by vc_name",
                 "stationery", stationery, "documenttypeid", documentTypeId);
         }
 

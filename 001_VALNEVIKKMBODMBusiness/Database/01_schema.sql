@@ -154,6 +154,14 @@ create table extrafieldname (
     fieldname       varchar(100) not null
 );
 
+-- The values of the contacts' extra fields.
+create table contactextrafield (
+    contactid       int not null references contact,
+    extrafieldid    int not null references extrafieldname,
+    fieldvalue      varchar(255),
+    primary key (contactid, extrafieldid)
+);
+
 create table securitygroup (
     securitygroupid serial primary key,
     name            varchar(100) not null,

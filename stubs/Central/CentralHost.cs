@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Janus.Windows.ExplorerBar;
+using Npgsql;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.AF.Core.DMAPI;
 using VALNEVIK.CSSInterface;
@@ -138,13 +139,21 @@ namespace VALNEVIK.CSS
         }
 
         /// <summary>
-        /// One row for each contact of the context, with a column for each report value, extra field,
-        /// responsibility and report parameter; a report row whose ContactId matches gives its values.
+        /// One row for each contact of the context, with the full name, salutation and address of the
+        /// contact written to, a column for each report value, extra field, responsibility and report
+        /// parameter; a report row whose ContactId matches gives its values. The contact written to is
+        /// the first related contact found by the context's relationships (relorder) in their order,
+        /// else the contact itself; its address the first found by the context's address types
+        /// (addressorder, id 0 the primary address) in their order, else its primary address. The extra
+        /// fields and responsibilities (the names of the team's employees) are those of the contact.
         /// </summary>
         public DataTable GetMailMergeData(string context, DataTable reportData, DataSet extraFieldsAndResponsibilities, PropertyBag reportParams)
         {
             DataTable table = new DataTable("MailMergeData");
             table.Columns.Add("ContactId", typeof(int));
+            table.Columns.Add("FullName");
+            table.Columns.Add("Salutation");
+            table.Columns.Add("Address");
             if (reportData != null)
             {
                 foreach (DataColumn column in reportData.Columns)
@@ -171,10 +180,15 @@ namespace VALNEVIK.CSS
                     table.Columns.Add(key);
             }
 
+            XDocument contextXml = XDocument.Parse(context);
+            List<XElement> relationships = GetPrecedenceRows(contextXml, "relorder");
+            List<XElement> addressTypes = GetPrecedenceRows(contextXml, "addressorder");
             foreach (int contactId in GetContactIds(context))
             {
                 DataRow row = table.NewRow();
                 row["ContactId"] = contactId;
+                FillContactDetails(row, GetContactWrittenTo(contactId, relationships), addressTypes);
+                FillExtraFieldsAndResponsibilities(row, contactId, extraFieldsAndResponsibilities);
                 if (reportData != null && reportData.Columns.Contains("ContactId"))
                 {
                     DataRow reportRow = reportData.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToString(r["ContactId"]) == contactId.ToString());
@@ -654,6 +668,127 @@ namespace VALNEVIK.CSS
                 }
             }
             return ids.Distinct();
+        }
+
+        /// <summary>The rows of the context's element of that name, by their order attribute.</summary>
+        private static List<XElement> GetPrecedenceRows(XDocument context, string elementName)
+        {
+            return context.Descendants(elementName).Elements("row").OrderBy(r => GetIntAttribute(r, "order")).ToList();
+        }
+
+        /// <summary>The attribute's whole number; 0 when it is missing or empty.</summary>
+        private static int GetIntAttribute(XElement element, string name)
+        {
+            int value;
+            XAttribute attribute = element.Attribute(name);
+            return attribute != null && int.TryParse(attribute.Value, out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// The contact related to the contact by the first of the relationships it has (Reverse 1: the
+        /// contact is the related one of the relationship); the contact itself for relationship 0 or none.
+        /// </summary>
+        private static int GetContactWrittenTo(int contactId, IEnumerable<XElement> relationships)
+        {
+            foreach (XElement relationship in relationships)
+            {
+                int relationshipId = GetIntAttribute(relationship, "id");
+                if (relationshipId <= 0)
+                {
+                    return contactId;
+                }
+                string sql = GetIntAttribute(relationship, "Reverse") == 1
+                                 ? "select contactid from contactrelationship where relatedcontact = @contactid and relationshipid = @relationshipid order by contactrelationshipid limit 1"
+                                 : "select relatedcontact from contactrelationship where contactid = @contactid and relationshipid = @relationshipid order by contactrelationshipid limit 1";
+                DataTable related = Query(sql, "contactid", contactId, "relationshipid", relationshipId);
+                if (related.Rows.Count > 0)
+                {
+                    return Convert.ToInt32(related.Rows[0][0]);
+                }
+            }
+            return contactId;
+        }
+
+        /// <summary>Sets FullName, Salutation and Address (its lines, one a line) of the contact.</summary>
+        private static void FillContactDetails(DataRow row, int contactId, IEnumerable<XElement> addressTypes)
+        {
+            DataTable contact = Query("select fullname, salutation from contact where contactid = @contactid", "contactid", contactId);
+            if (contact.Rows.Count > 0)
+            {
+                row["FullName"] = contact.Rows[0]["fullname"];
+                row["Salutation"] = contact.Rows[0]["salutation"];
+            }
+            List<DataRow> addresses = Query("select addresstypeid, line1, line2, line3, town, county, postcode, country from address " +
+                                            "where contactid = @contactid order by isprimary desc, addressid", "contactid", contactId).Rows.Cast<DataRow>().ToList();
+            DataRow address = addressTypes.Select(t => GetIntAttribute(t, "id"))
+                                  .Select(typeId => addresses.FirstOrDefault(a => typeId <= 0 || Convert.ToString(a["addresstypeid"]) == typeId.ToString()))
+                                  .FirstOrDefault(a => a != null)
+                              ?? addresses.FirstOrDefault();
+            if (address != null)
+            {
+                string locality = string.Join(" ", new[] { "town", "county", "postcode" }.Select(c => Convert.ToString(address[c])).Where(v => v.Trim().Length > 0));
+                string[] lines = { Convert.ToString(address["line1"]), Convert.ToString(address["line2"]), Convert.ToString(address["line3"]), locality, Convert.ToString(address["country"]) };
+                row["Address"] = string.Join(Environment.NewLine, lines.Where(l => l.Trim().Length > 0));
+            }
+        }
+
+        /// <summary>
+        /// Sets the column of each extra field (table ExtraFields: ExtraFieldId, FieldName) to the contact's
+        /// value and of each responsibility (table ResponsibilityType: ResponsibilityTypeId, FieldName) to the
+        /// names of the contact's team members with it.
+        /// </summary>
+        private static void FillExtraFieldsAndResponsibilities(DataRow row, int contactId, DataSet extraFieldsAndResponsibilities)
+        {
+            if (extraFieldsAndResponsibilities == null)
+            {
+                return;
+            }
+            Dictionary<int, string> values = Query("select extrafieldid, fieldvalue from contactextrafield where contactid = @contactid", "contactid", contactId)
+                .Rows.Cast<DataRow>().ToDictionary(r => Convert.ToInt32(r["extrafieldid"]), r => Convert.ToString(r["fieldvalue"]));
+            ILookup<int, string> team = Query("select t.responsibilitytypeid, c.fullname from contactteam t join employee e on e.employeeid = t.employeeid " +
+                                              "join contact c on c.contactid = e.contactid where t.contactid = @contactid and t.responsibilitytypeid is not null " +
+                                              "order by c.fullname", "contactid", contactId)
+                .Rows.Cast<DataRow>().ToLookup(r => Convert.ToInt32(r["responsibilitytypeid"]), r => Convert.ToString(r["fullname"]));
+            foreach (DataTable fields in extraFieldsAndResponsibilities.Tables)
+            {
+                foreach (DataRow field in fields.Rows)
+                {
+                    string name = Convert.ToString(field["FieldName"]);
+                    string value;
+                    if (name.Length == 0)
+                    {
+                        continue;
+                    }
+                    if (fields.Columns.Contains("ExtraFieldId") && values.TryGetValue(Convert.ToInt32(field["ExtraFieldId"]), out value))
+                    {
+                        row[name] = value;
+                    }
+                    else if (fields.Columns.Contains("ResponsibilityTypeId") && team.Contains(Convert.ToInt32(field["ResponsibilityTypeId"])))
+                    {
+                        row[name] = string.Join(", ", team[Convert.ToInt32(field["ResponsibilityTypeId"])]);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Runs a select on the database of the login; nameValues are the parameter names and values in pairs.</summary>
+        private static DataTable Query(string sql, params object[] nameValues)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(CssContext.Instance.CurrentLogin.ConnectionString))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                {
+                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+                }
+                conn.Open();
+                DataTable table = new DataTable();
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    table.Load(reader);
+                }
+                return table;
+            }
         }
 
         #endregion

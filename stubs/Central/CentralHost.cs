@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Janus.Windows.ExplorerBar;
-using Npgsql;
 using VALNEVIK.AF.Core.DataObjects;
 using VALNEVIK.AF.Core.DMAPI;
 using VALNEVIK.CSSInterface;
@@ -914,21 +913,7 @@ namespace VALNEVIK.CSS
         /// <summary>Runs a select on the database of the login; nameValues are the parameter names and values in pairs.</summary>
         private static DataTable Query(string sql, params object[] nameValues)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(CssContext.Instance.CurrentLogin.ConnectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
-            {
-                for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                {
-                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
-                }
-                conn.Open();
-                DataTable table = new DataTable();
-                using (NpgsqlDataReader reader = cmd.ExecuteReader())
-                {
-                    table.Load(reader);
-                }
-                return table;
-            }
+            return ((VALNEVIK.DAL.DAL)CssContext.Instance.GetDAL(null)).ExecQuery(sql, nameValues);
         }
 
         #endregion

@@ -1,5 +1,5 @@
 // Stand-in for the host program Central: the database of the current login and the host's own look-ups in it (VALNEVIK.DAL).
-using System;
+using System.Data;
 using Npgsql;
 using VALNEVIK.CSS;
 
@@ -23,6 +23,13 @@ namespace VALNEVIK.DAL
         /// </summary>
         public object ExecScalar(string sql, params object[] nameValues)
         {
+            DataTable table = ExecQuery(sql, nameValues);
+            return table.Rows.Count == 0 || table.Rows[0].IsNull(0) ? null : table.Rows[0][0];
+        }
+
+        /// <summary>The rows the select returns; nameValues are the parameter names and values in pairs.</summary>
+        public DataTable ExecQuery(string sql, params object[] nameValues)
+        {
             using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
             using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
             {
@@ -31,8 +38,12 @@ namespace VALNEVIK.DAL
                     cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
                 }
                 conn.Open();
-                object value = cmd.ExecuteScalar();
-                return value == DBNull.Value ? null : value;
+                DataTable table = new DataTable();
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    table.Load(reader);
+                }
+                return table;
             }
         }
     }

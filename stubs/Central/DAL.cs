@@ -1,6 +1,6 @@
 // Stand-in for the host program Central: the database of the current login and the host's own look-ups in it (VALNEVIK.DAL).
 using System.Data;
-using Npgsql;
+using VALNEVIK.AF.Core;
 using VALNEVIK.CSS;
 
 namespace VALNEVIK.DAL
@@ -30,21 +30,7 @@ namespace VALNEVIK.DAL
         /// <summary>The rows the select returns; nameValues are the parameter names and values in pairs.</summary>
         public DataTable ExecQuery(string sql, params object[] nameValues)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
-            {
-                for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                {
-                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
-                }
-                conn.Open();
-                DataTable table = new DataTable();
-                using (NpgsqlDataReader reader = cmd.ExecuteReader())
-                {
-                    table.Load(reader);
-                }
-                return table;
-            }
+            return AfDatabase.Query(ConnectionString, sql, nameValues);
         }
     }
 

@@ -4,7 +4,7 @@ using Npgsql;
 
 namespace VALNEVIK.AF.Core
 {
-    internal static class AfDatabase
+    public static class AfDatabase
     {
         /// <summary>Runs a select; nameValues are the parameter names and values in pairs.</summary>
         public static DataTable Query(string connectionString, string sql, params object[] nameValues)

@@ -1,5 +1,6 @@
 // Stand-in for the maker's UI library (VALNEVIK.KM.UI.CommonUI.Common): the base form of the screens, with help context and error display.
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using VALNEVIK.KM.Lib.Core.Util;
@@ -44,6 +45,11 @@ namespace VALNEVIK.KM.UI.CommonUI.Common
                 if (found.Length > 0)
                 {
                     _errorProvider.SetError(found[0], error.Message);
+                    // Mono adds the error icon behind the control's siblings; it is shown in front of them.
+                    foreach (Control icon in found[0].Parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType == typeof(ErrorProvider)).ToList())
+                    {
+                        icon.BringToFront();
+                    }
                 }
                 else
                 {

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.DM.Tests.Support;
@@ -65,10 +64,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 }
             };
             Assert.True(screens.Open<DMFullTextSearchForm>(new DMFullTextSearchFrameworkForm()) != null, screens.Dialogs);
-            LinkLabel addLetter = Screens.Find<LinkLabel>(screens.Host.Window).Single(l => l.Text == "Add Letter");
-            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(addLetter, new object[] { new LinkLabelLinkClickedEventArgs(addLetter.Links[0]) });
-            Screens.Settle();
+            screens.ClickTask("Add Letter");
         }
     }
 }

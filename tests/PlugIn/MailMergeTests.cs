@@ -46,22 +46,14 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                         {
                             Named<Button>(dialog, "btnWizardNext").PerformClick();
                         }
-                        // The host's find dialog asks for the primary contact's id; the user types it and clicks OK.
-                        using (Timer user = new Timer { Interval = 100 })
-                        {
-                            user.Tick += delegate
-                            {
-                                Form find = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == "Find Contact");
-                                if (find != null)
-                                {
-                                    Screens.Find<NumericUpDown>(find).First().Text = jane.ToString();
-                                    find.AcceptButton.PerformClick();
-                                }
-                            };
-                            user.Start();
-                            Screens.Find<Button>(Named<KMEditBox>(dialog, "tbPrimaryContact")).First().PerformClick();
-                        }
+                        Screens.Find<Button>(Named<KMEditBox>(dialog, "tbPrimaryContact")).First().PerformClick();
                         Named<Button>(dialog, "btnWizardFinish").PerformClick();
+                    }
+                    else if (dialog.Text == "Find Contact")
+                    {
+                        // The host's find dialog asks for the primary contact's id; the user types it and clicks OK.
+                        Screens.Find<NumericUpDown>(dialog).First().Text = jane.ToString();
+                        dialog.AcceptButton.PerformClick();
                     }
                 };
                 new MailMergeWizard(new[] { jane, acme }, null, null, MergeType.ProduceLabels, true).ShowDialog();

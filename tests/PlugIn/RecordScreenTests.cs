@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using VALNEVIK.KM.DM.Tests.Support;
 using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
@@ -31,9 +30,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 Assert.Equal("/tmp/stored", location.Text);
 
                 location.Text = "/tmp/changed";
-                LinkLabel save = Screens.Find<LinkLabel>(screens.Host.Window).Single(l => l.Text == "Save");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(save, new object[] { new LinkLabelLinkClickedEventArgs(save.Links[0]) });
+                screens.ClickTask("Save");
 
                 Assert.Equal("/tmp/changed", Db.Scalar<string>("select keyvalue from dm_employeesetting where employeeid = @p0 and keyname = 'DMCheckoutLocation'", employeeId));
             }

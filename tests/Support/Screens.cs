@@ -14,7 +14,8 @@ namespace VALNEVIK.KM.DM.Tests.Support
 {
     internal sealed class Screens : IDisposable
     {
-        private readonly System.Windows.Forms.Timer _dialogCloser = new System.Windows.Forms.Timer { Interval = 200 };
+        // Mono does not run a timer's Tick inside its own Tick: the second closes a dialog opened while the first answers one.
+        private readonly System.Windows.Forms.Timer[] _dialogClosers = { new System.Windows.Forms.Timer { Interval = 200 }, new System.Windows.Forms.Timer { Interval = 200 } };
 
         public Screens()
         {
@@ -26,8 +27,11 @@ namespace VALNEVIK.KM.DM.Tests.Support
             Exceptions = new List<Exception>();
             // Without a handler, Mono answers an exception thrown in an event handler by closing every form of the process.
             Application.ThreadException += OnThreadException;
-            _dialogCloser.Tick += delegate { CloseDialogs(); };
-            _dialogCloser.Start();
+            foreach (System.Windows.Forms.Timer closer in _dialogClosers)
+            {
+                closer.Tick += delegate { CloseDialogs(); };
+                closer.Start();
+            }
         }
 
         public CentralHost Host { get; private set; }
@@ -140,7 +144,7 @@ namespace VALNEVIK.KM.DM.Tests.Support
 
         public void Dispose()
         {
-            _dialogCloser.Dispose();
+            Array.ForEach(_dialogClosers, closer => closer.Dispose());
             Application.ThreadException -= OnThreadException;
             Host.Window.Dispose();
         }

@@ -161,7 +161,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
 
                 CreatedDocumentKey = document.DocumentId;
                 CreatedFileNoteKey = document.FileNoteHeaderId;
-                DMAuditTrail.AddAuditTrail(CreatedDocumentKey, DMDocument.INITIAL_VERSION, "Create");
+                DMAuditTrail.AddAuditTrail(CreatedDocumentKey, DMDocument.INITIAL_VERSION, DMAuditTrail.Activity_Create);
                 if (OpenAfterCreation)
                 {
                     DMOpenDocController.OpenDocument(null, CreatedDocumentKey, DMDocument.INITIAL_VERSION, document.IsFileNote, employeeId, null, true);

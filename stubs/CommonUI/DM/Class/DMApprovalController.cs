@@ -153,12 +153,13 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.Class
             try
             {
                 DocumentVersionInfo info = new DocumentVersionInfo(docId, verId);
+                string previousStatus = info.DocumentStatus == null ? string.Empty : info.DocumentStatus.Description;
                 info.DocumentStatus = status;
                 info.UpdateToDB();
                 ApprovalDetailTDSet.SetApprovalDetails(docId, verId, BePrimaryKey.NULL_PRIMARY_KEY, BePrimaryKey.NULL_PRIMARY_KEY,
                     status.DocumentStatusId, employeeId, string.Empty, employeeId, BePrimaryKey.NULL_PRIMARY_KEY, DateTime.Now,
                     new DMDocument(docId).Title, employeeId);
-                DMAuditTrail.AddAuditTrail(docId, verId, "Status " + status.Description);
+                DMAuditTrail.AddAuditTrail(docId, verId, DMAuditTrail.Activity_Status, employeeId, DateTime.Now, previousStatus, status.Description);
                 return true;
             }
             catch (Exception ex)

@@ -51,7 +51,6 @@ namespace VALNEVIK.CSS
 
         private readonly Dictionary<TabPage, HostedScreen> _screens = new Dictionary<TabPage, HostedScreen>();
         private readonly List<KeyValuePair<CSSTabSideBarItems, SideBarGroup[]>> _tabSideBars = new List<KeyValuePair<CSSTabSideBarItems, SideBarGroup[]>>();
-        private readonly List<KeyValuePair<EntityType, int>> _openedRecords = new List<KeyValuePair<EntityType, int>>();
         private readonly CSSPersonalisation _personalisation = new CSSPersonalisation();
         private Form _window;
         private MenuStrip _menuStrip;
@@ -334,12 +333,6 @@ namespace VALNEVIK.CSS
             get { return _mainArea == null ? new List<Control>() : _mainArea.TabPages.Cast<TabPage>().Where(_screens.ContainsKey).Select(p => _screens[p].Screen).ToList(); }
         }
 
-        /// <summary>The records the plug-in asked the host to open, oldest first.</summary>
-        public IList<KeyValuePair<EntityType, int>> OpenedRecords
-        {
-            get { return _openedRecords; }
-        }
-
         /// <summary>Adds the plug-in's menus to the main menu; their commands call back PluginMenuClicked.</summary>
         public void AddMenus(CSSMenus menus)
         {
@@ -398,7 +391,6 @@ namespace VALNEVIK.CSS
         /// </summary>
         public void OpenRecord(EntityType entityType, int id)
         {
-            _openedRecords.Add(new KeyValuePair<EntityType, int>(entityType, id));
             PropertyBag propertyBag = CreateRecordPropertyBag(entityType, id);
             RecordScreen record = new RecordScreen(string.Format("{0} {1}", entityType, id));
             TabPage page = AddToMainArea(record);

@@ -9,6 +9,7 @@ setup() {
     local missing=""
     command -v mono >/dev/null || missing="$missing mono-complete"
     command -v xvfb-run >/dev/null || missing="$missing xvfb"
+    command -v xdotool >/dev/null || missing="$missing xdotool"
     command -v pg_ctlcluster >/dev/null || missing="$missing postgresql"
     if [ -n "$missing" ]; then
         apt-get update -qq

@@ -1,6 +1,5 @@
-using System;
+using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
@@ -13,10 +12,16 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
     [Collection(DmCollection.Name)]
     public class MigrationScreenTests
     {
-        /// <summary>A name part picked in the grid's row for new records is added when the row is left, and OK keeps it.</summary>
+        /// <summary>
+        /// Name parts picked with the mouse in the contact name mapping's row for new records: each shows in the row, leaving
+        /// the row adds it, OK keeps the last one, and the rule finds the contact by the name of its folder.
+        /// </summary>
         [Fact]
-        public void Contact_name_mapping_adds_a_name_item_picked_in_the_new_row()
+        public void Contact_name_mapping_keeps_name_items_picked_with_the_mouse_in_the_new_row()
         {
+            string surname = "Quill" + Db.Unique(), firstName = "Zelda" + Db.Unique();
+            int contact = Db.NewContact(firstName + " " + surname);
+            Db.Scalar("update contact set fname = @p1, lname = @p2 where contactid = @p0", contact, firstName, surname);
             FolderContactNameMappingTDSet mapping = new FolderContactNameMappingTDSet();
             mapping.Mapping.Rows.Add(null, "<Surname>", 1);
             using (Screens screens = new Screens())
@@ -27,33 +32,31 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 Screens.Settle();
                 GridEX grid = Screens.Find<GridEX>(form).Single();
                 int column = grid.Columns["NameItem"].Index;
-                Pick(grid, grid.NewRowIndex, column, "<First Name>");
 
-                grid.CurrentCell = grid.Rows[0].Cells[column];
-                Screens.Settle();
-                Assert.True(form.FolderContactNameMappingSet.Mapping.Count == 2, screens.Dialogs);
-
-                Pick(grid, grid.NewRowIndex, column, "<comma>");
-                Screens.Find<Button>(form).First(b => b.Text.Contains("OK")).Focus();
-                Screens.Find<Button>(form).First(b => b.Text.Contains("OK")).PerformClick();
+                Pick(grid, column, "<comma>");
+                Assert.Equal("<comma>", grid.Rows[grid.NewRowIndex].Cells[column].FormattedValue);
+                Screens.Click(grid, Centre(grid.GetCellDisplayRectangle(grid.Columns["Order"].Index, 0, false)));
+                Pick(grid, column, "<First Name>");
+                Button ok = Screens.Find<Button>(form).First(b => b.Text.Contains("OK"));
+                Screens.Click(ok, new Point(ok.Width / 2, ok.Height / 2));
 
                 Assert.True(form.DialogResult == DialogResult.OK, screens.Dialogs);
-                Assert.Equal(new[] { "<Surname>", "<First Name>", "<comma>" },
-                    form.FolderContactNameMappingSet.GetSortedRuleItems().Select(r => r.NameItem));
+                Assert.Equal(new[] { "<Surname>", "<comma>", "<First Name>" }, form.FolderContactNameMappingSet.GetSortedRuleItems().Select(r => r.NameItem));
+                Assert.Equal(contact, form.FolderContactNameMappingSet.GetContactIdByRule(surname + "," + firstName).ToInt());
             }
         }
 
-        /// <summary>What a user's pick does: a click on the cell opens its drop-down, the user commits an item of it.</summary>
-        private static void Pick(GridEX grid, int rowIndex, int column, string text)
+        /// <summary>Clicks the name item cell of the row for new records, then the item of the drop-down that opens.</summary>
+        private static void Pick(GridEX grid, int column, string text)
         {
-            grid.CurrentCell = grid.Rows[rowIndex].Cells[column];
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, rowIndex) });
+            Screens.Click(grid, Centre(grid.GetCellDisplayRectangle(column, grid.NewRowIndex, false)));
             ComboBox combo = Screens.Find<ComboBox>(grid).Single();
-            combo.SelectedIndex = combo.FindStringExact(text);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(combo, new object[] { EventArgs.Empty });
-            Screens.Settle();
+            Screens.Click(combo, new Point(combo.Width / 2, combo.Height + combo.ItemHeight * combo.FindStringExact(text) + combo.ItemHeight / 2 + 1));
+        }
+
+        private static Point Centre(Rectangle cell)
+        {
+            return new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
         }
     }
 }

@@ -2,6 +2,8 @@
 // and registers framework forms on it. A timer closes any modal dialog (message boxes, wizards) so a test never blocks.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -70,6 +72,14 @@ namespace VALNEVIK.KM.DM.Tests.Support
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>Clicks the point of the control with the mouse as a user does: the click goes through the X display (xdotool).</summary>
+        public static void Click(Control control, Point point)
+        {
+            Point screen = control.PointToScreen(point);
+            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", screen.X, screen.Y)).WaitForExit();
+            Settle();
         }
 
         /// <summary>Every text the control and its children show: control texts, grid cells, list and combo items.</summary>

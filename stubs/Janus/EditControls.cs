@@ -140,5 +140,11 @@ namespace Janus.Windows.EditControls
         {
             if (DataSource == null || !string.IsNullOrEmpty(ValueMember)) base.OnSelectedValueChanged(e);
         }
+        // Mono's editable combo lets go of its picked item on Return, raising no event: the item shown stays picked.
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && SelectedIndex < 0) SelectedIndex = FindStringExact(Text);
+            base.OnKeyUp(e);
+        }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Janus.Windows.EditControls;
 using Janus.Windows.GridEX.EditControls;
 using VALNEVIK.KM.DM.Tests.Support;
+using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 using Xunit;
@@ -39,6 +42,40 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
 
                 Assert.True(name == employeeBox.Text, employeeBox.Text + " is shown; " + screens.Dialogs);
             }
+        }
+
+        /// <summary>The e-mail settings page saves, as it is left, the default e-mail document type a user picks with Down and Return.</summary>
+        [Fact]
+        public void Email_settings_save_the_document_type_picked_with_down_and_return()
+        {
+            string saved = Db.Scalar<string>("select keyvalue from dm_configuration where keyname = 'DEFAULT_EMAIL_DOCTYPE'");
+            try
+            {
+                using (Screens screens = new Screens())
+                {
+                    DMGlobalSettingsForm screen = screens.Open<DMGlobalSettingsForm>(new DMGlobalSettingsFrameworkForm());
+                    TabControl pages = Screens.Find<KMTabControl>(screen).First(t => t.Name == "tcGlobalSettings");
+                    ClickTab(pages, "Email settings");
+                    UIComboBox types = Screens.Find<UIComboBox>(screen).Single(c => c.Name == "cbDefaultEmailDocumentType");
+                    string next = types.Items[types.SelectedIndex + 1].Value.ToString();
+
+                    Screens.Click(types, new Point(types.Width / 4, types.Height / 2));
+                    Screens.Press("Down Return");
+                    ClickTab(pages, "Document locations");
+
+                    Assert.True(next == Db.Scalar<string>("select keyvalue from dm_configuration where keyname = 'DEFAULT_EMAIL_DOCTYPE'"), screens.Dialogs);
+                }
+            }
+            finally
+            {
+                Db.Scalar("update dm_configuration set keyvalue = @p0 where keyname = 'DEFAULT_EMAIL_DOCTYPE'", saved);
+            }
+        }
+
+        private static void ClickTab(TabControl tabs, string text)
+        {
+            Rectangle tab = tabs.GetTabRect(tabs.TabPages.Cast<TabPage>().ToList().FindIndex(p => p.Text == text));
+            Screens.Click(tabs, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
         }
     }
 }

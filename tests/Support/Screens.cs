@@ -82,6 +82,13 @@ namespace VALNEVIK.KM.DM.Tests.Support
             Settle();
         }
 
+        /// <summary>Presses the keys (xdotool's key names) as a user does, through the X display, in the control that has the focus.</summary>
+        public static void Press(string keys)
+        {
+            Process.Start("xdotool", "key " + keys).WaitForExit();
+            Settle();
+        }
+
         /// <summary>Every text the control and its children show: control texts, grid cells, list and combo items.</summary>
         public static List<string> Shown(Control root)
         {

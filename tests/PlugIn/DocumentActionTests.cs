@@ -29,6 +29,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 RunOnFound<LinkDocumentsForm>(screens, first.Title + " " + second.Title, "Link documents");
 
                 Assert.True(DMDocument.IsDocLinkedByFileNote(first.DocumentId) && DMDocument.IsDocLinkedByFileNote(second.DocumentId), screens.Dialogs);
+                Assert.Equal(new object[] { 1, 1 }, new[] { first, second }.Select(d => Db.Scalar("select linkedversionid from dm_documentlink where linkeddocumentid = @p0", d.DocumentId.ToInt())));
             }
         }
 

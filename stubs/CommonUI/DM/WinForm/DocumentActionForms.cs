@@ -184,7 +184,7 @@ namespace VALNEVIK.KM.UI.CommonUI.DM.WinForm
             List<string> references = new List<string>();
             if (!ForEach("LinkDocumentsForm", delegate(Item item)
             {
-                item.VersionId = DMDocument.GetCurrentVersion(item.DocumentId);
+                item.VersionId = new DMDocument(item.DocumentId).CurrentVersion;
                 references.Add(DMDocument.MakeReferenceNumber(item.DocumentId, item.VersionId));
             }))
             {

@@ -19,6 +19,9 @@ insert into configuration (keyname, keyvalue) values
     ('PracticeOnlineFeatureEnabled', '1'),
     ('IntranetDocumentStoreLocation', :'intranet');
 
+-- The intranet's one standard letter (its file, StandardLetter.docx, is copied into the intranet folder by load.sh).
+insert into t_docs (vc_name, vc_filename) values ('Standard Letter', 'StandardLetter.docx');
+
 insert into phonenumtype (phonenumtypeid, description, isemail, isprimaryemail) values
     (0, 'Phone', false, false),
     (1, 'Email', true, true);

@@ -3,7 +3,7 @@
 # loads the schema, the procedures and the configuration rows. Run as root.
 # Usage: load.sh [data folder]   (default $DM_DATA or /var/lib/dm): the file store, check-out and
 # export folders configured in the database are <data folder>/filestore, /checkout and /export, and the
-# intranet documents are in <data folder>/intranet.
+# intranet documents (the standard letter shipped here) are in <data folder>/intranet.
 set -euo pipefail
 cd "$(dirname "$0")"
 DATA="$(realpath -m "${1:-${DM_DATA:-/var/lib/dm}}")"
@@ -18,6 +18,7 @@ alter schema public owner to dm;
 SQL
 
 mkdir -p "$DATA/filestore" "$DATA/checkout" "$DATA/export" "$DATA/intranet"
+cp StandardLetter.docx "$DATA/intranet/"
 
 export PGPASSWORD=dm
 run() { psql -q -h 127.0.0.1 -U dm -d dm -v ON_ERROR_STOP=1 "$@"; }

@@ -1,9 +1,12 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.DM.Tests.Support;
+using VALNEVIK.KM.UI.CommonUI.Common;
 using VALNEVIK.KM.Intranet.API;
 using VALNEVIK.KM.UI.CommonUI.Components;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
@@ -15,15 +18,14 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
     public class MailMergeTests
     {
         /// <summary>
-        /// Produce Labels of the Mail Centre for two contacts: the user chooses an intranet standard, a filing cabinet and
+        /// Produce Labels of the Mail Centre for two contacts: the user chooses the shipped standard letter, a filing cabinet and
         /// the primary contact, steps through the pages and finishes; one document is filed and holds both contacts' details.
         /// </summary>
         [Fact]
         public void Produce_labels_files_one_document_with_each_contacts_name_salutation_and_address()
         {
-            string standard = "Labels " + Db.Unique();
-            int standardId = Db.Scalar<int>("insert into t_docs (vc_name, vc_filename) values (@p0, @p1) returning id", standard, standard + ".docx");
-            WriteStandard(Path.Combine(Db.Scalar<string>("select keyvalue from configuration where keyname = 'IntranetDocumentStoreLocation'"), standard + ".docx"));
+            string standard = "Standard Letter";
+            int standardId = Db.Scalar<int>("select id from t_docs where vc_name = @p0", standard);
             int cabinet = Db.NewFilingCabinet("Mailings " + Db.Unique());
             string janeName = "Jane " + Db.Unique(), acmeName = "Acme " + Db.Unique();
             int jane = NewAddressee(janeName, "Dear Jane", "12 High Street");
@@ -68,6 +70,42 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
             }
         }
 
+        /// <summary>
+        /// E-mail output: with no template chosen the welcome page asks for one; with a template, a contact without an e-mail
+        /// address is named in one warning, with no empty message after it.
+        /// </summary>
+        [Fact]
+        public void Email_output_asks_for_a_template_then_names_the_contacts_without_an_email_address()
+        {
+            int contact = Db.NewContact("Unreachable " + Db.Unique());
+            string askedFor = null;
+            int dialogsBefore = 0;
+
+            using (Screens screens = new Screens())
+            {
+                string templates = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Templates");
+                Directory.CreateDirectory(templates);
+                File.WriteAllText(Path.Combine(templates, "Newsletter.oft"), string.Empty);
+                screens.BeforeClosingDialog = dialog =>
+                {
+                    if (dialog is MailMergeWizard && askedFor == null)
+                    {
+                        Named<RadioButton>(dialog, "optEmail").Checked = true;
+                        Named<Button>(dialog, "btnWizardNext").PerformClick();
+                        EmailTemplatesBrowseControl template = Screens.Find<EmailTemplatesBrowseControl>(dialog).Single();
+                        askedFor = ((ErrorProvider)typeof(KMBaseForm).GetField("_errorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).GetError(template);
+                        dialogsBefore = screens.ClosedDialogs.Count;
+                        template.SelectedIndex = 1;
+                        Named<Button>(dialog, "btnWizardNext").PerformClick();
+                    }
+                };
+                new MailMergeWizard(new[] { contact }, null, null, MergeType.ProduceLabels, true).ShowDialog();
+
+                Assert.Equal("Please select an email template.", askedFor);
+                Assert.True(screens.ClosedDialogs.Count == dialogsBefore + 1 && screens.ClosedDialogs[dialogsBefore].Contains("These contacts have no valid"), screens.Dialogs);
+            }
+        }
+
         private static int NewAddressee(string fullName, string salutation, string street)
         {
             int contact = Db.NewContact(fullName);
@@ -80,30 +118,6 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
         private static T Named<T>(Control root, string name) where T : Control
         {
             return Screens.Find<T>(root).First(c => c.Name == name);
-        }
-
-        /// <summary>A Word document of the merge fields FullName, Salutation and Address, one a paragraph.</summary>
-        private static void WriteStandard(string file)
-        {
-            string body = string.Concat(new[] { "FullName", "Salutation", "Address" }.Select(f =>
-                "<w:p><w:fldSimple w:instr=\" MERGEFIELD " + f + " \"><w:r><w:t>" + f + "</w:t></w:r></w:fldSimple></w:p>"));
-            using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
-            {
-                Write(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">" +
-                    "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/>" +
-                    "<Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
-                Write(zip, "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" " +
-                    "Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>");
-                Write(zip, "word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>" + body + "<w:sectPr/></w:body></w:document>");
-            }
-        }
-
-        private static void Write(ZipArchive zip, string name, string content)
-        {
-            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
-            {
-                writer.Write(content);
-            }
         }
 
         private static string DocumentXml(string docx)

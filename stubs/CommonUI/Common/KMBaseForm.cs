@@ -35,7 +35,7 @@ namespace VALNEVIK.KM.UI.CommonUI.Common
             base.OnKeyDown(e);
         }
 
-        /// <summary>Marks each error at the control it names; errors naming no control are shown in a message.</summary>
+        /// <summary>Marks each error at the control it names; errors naming no control are shown in a message (an empty one in none).</summary>
         public void DisplayErrors(ErrorCollection errors)
         {
             StringBuilder unplaced = new StringBuilder();
@@ -51,7 +51,7 @@ namespace VALNEVIK.KM.UI.CommonUI.Common
                         icon.BringToFront();
                     }
                 }
-                else
+                else if (!string.IsNullOrEmpty(error.Message))
                 {
                     unplaced.AppendLine(error.Message);
                 }

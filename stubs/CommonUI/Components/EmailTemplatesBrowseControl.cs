@@ -23,6 +23,12 @@ namespace VALNEVIK.KM.UI.CommonUI.Components
             Controls.Add(_button);
             _button.Click += delegate(object sender, EventArgs e) { if (OnButtonClick != null) OnButtonClick(this, e); };
             _combo.SelectedIndexChanged += delegate(object sender, EventArgs e) { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); };
+        }
+
+        /// <summary>The templates are listed once the control is created, after the form has set its list empty.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
             LoadTemplates(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine("Microsoft", "Templates")));
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -59,7 +58,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                     UIComboBox types = Screens.Find<UIComboBox>(screen).Single(c => c.Name == "cbDefaultEmailDocumentType");
                     string next = types.Items[types.SelectedIndex + 1].Value.ToString();
 
-                    Screens.Click(types, new Point(types.Width / 4, types.Height / 2));
+                    Screens.Click(types, types.ClientRectangle);
                     Screens.Press("Down Return");
                     ClickTab(pages, "Document locations");
 
@@ -74,8 +73,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
 
         private static void ClickTab(TabControl tabs, string text)
         {
-            Rectangle tab = tabs.GetTabRect(tabs.TabPages.Cast<TabPage>().ToList().FindIndex(p => p.Text == text));
-            Screens.Click(tabs, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
+            Screens.Click(tabs, tabs.GetTabRect(tabs.TabPages.Cast<TabPage>().ToList().FindIndex(p => p.Text == text)));
         }
     }
 }

@@ -35,10 +35,10 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
 
                 Pick(grid, column, "<comma>");
                 Assert.Equal("<comma>", grid.Rows[grid.NewRowIndex].Cells[column].FormattedValue);
-                Screens.Click(grid, Centre(grid.GetCellDisplayRectangle(grid.Columns["Order"].Index, 0, false)));
+                Screens.Click(grid, grid.GetCellDisplayRectangle(grid.Columns["Order"].Index, 0, false));
                 Pick(grid, column, "<First Name>");
                 Button ok = Screens.Find<Button>(form).First(b => b.Text.Contains("OK"));
-                Screens.Click(ok, new Point(ok.Width / 2, ok.Height / 2));
+                Screens.Click(ok, ok.ClientRectangle);
 
                 Assert.True(form.DialogResult == DialogResult.OK, screens.Dialogs);
                 Assert.Equal(new[] { "<Surname>", "<comma>", "<First Name>" }, form.FolderContactNameMappingSet.GetSortedRuleItems().Select(r => r.NameItem));
@@ -49,14 +49,9 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
         /// <summary>Clicks the name item cell of the row for new records, then the item of the drop-down that opens.</summary>
         private static void Pick(GridEX grid, int column, string text)
         {
-            Screens.Click(grid, Centre(grid.GetCellDisplayRectangle(column, grid.NewRowIndex, false)));
+            Screens.Click(grid, grid.GetCellDisplayRectangle(column, grid.NewRowIndex, false));
             ComboBox combo = Screens.Find<ComboBox>(grid).Single();
-            Screens.Click(combo, new Point(combo.Width / 2, combo.Height + combo.ItemHeight * combo.FindStringExact(text) + combo.ItemHeight / 2 + 1));
-        }
-
-        private static Point Centre(Rectangle cell)
-        {
-            return new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            Screens.Click(combo, new Rectangle(0, combo.Height + combo.ItemHeight * combo.FindStringExact(text), combo.Width, combo.ItemHeight));
         }
     }
 }

@@ -74,10 +74,10 @@ namespace VALNEVIK.KM.DM.Tests.Support
             }
         }
 
-        /// <summary>Clicks the point of the control with the mouse as a user does: the click goes through the X display (xdotool).</summary>
-        public static void Click(Control control, Point point)
+        /// <summary>Clicks the middle of the area of the control with the mouse as a user does: the click goes through the X display (xdotool).</summary>
+        public static void Click(Control control, Rectangle area)
         {
-            Point screen = control.PointToScreen(point);
+            Point screen = control.PointToScreen(new Point(area.X + area.Width / 2, area.Y + area.Height / 2));
             Process.Start("xdotool", string.Format("mousemove {0} {1} click 1", screen.X, screen.Y)).WaitForExit();
             Settle();
         }

@@ -40,6 +40,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
 			catch (DACException ex)
 			{
 				ValnevikLog.Debug("BOFollowUpTask.AddFollowUpDocLinkInfo: " + ex.Message);
+				throw;
 			}
 		}
 

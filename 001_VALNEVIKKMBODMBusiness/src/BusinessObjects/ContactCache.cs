@@ -10,32 +10,30 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
 	public static class ContactCache
 	{
 		private static Dictionary<Int32, CentralContact> m_contacts;
+		private static readonly object m_lock = new object();
 		public static CentralContact GetContact(int cid)
 		{
 			// The dictionary is created on first use and then lives for the whole process, so each
 			// contact is built only once.
-			if (m_contacts == null)
+			lock (m_lock)
 			{
-				m_contacts = new Dictionary<Int32, CentralContact>();
-			}
-
-			CentralContact result = null;
-
-			if (!m_contacts.TryGetValue(cid, out result))
-			{
-				lock (m_contacts)
+				if (m_contacts == null)
 				{
-					// The key is checked again inside the lock so that two callers asking for the
-					// same id do not both add it.
-					if (!m_contacts.TryGetValue(cid, out result))
-					{
-						result = new CentralContact(new VALNEVIK.KM.Lib.Core.BePrimaryKey(cid));
-						m_contacts.Add(cid, result);
-					}
+					m_contacts = new Dictionary<Int32, CentralContact>();
 				}
-			}
 
-			return result;
+				CentralContact result = null;
+
+				// The whole lookup is inside the lock, so two callers asking for the same id do not
+				// both add it.
+				if (!m_contacts.TryGetValue(cid, out result))
+				{
+					result = new CentralContact(new VALNEVIK.KM.Lib.Core.BePrimaryKey(cid));
+					m_contacts.Add(cid, result);
+				}
+
+				return result;
+			}
 		}
 	}
 }

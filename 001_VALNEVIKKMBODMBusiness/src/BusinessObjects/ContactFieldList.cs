@@ -24,9 +24,9 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                 return m_list;
             }
 
-            // The cache is assigned before the query runs, so if the procedure throws, later calls
-            // return this empty or partly filled list.
-            m_list = new ContactFieldList();
+            // The list is built locally and cached only after the query completes, so a failed
+            // call leaves the cache empty and the next call queries again.
+            ContactFieldList list = new ContactFieldList();
             DataSet oDataSet = null;
             try
             {
@@ -61,7 +61,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                             field.FieldValue = dr[column.ColumnName].ToString();
                         }
 
-                        m_list.Add(field);
+                        list.Add(field);
                     }
 
                     DataRow dr1 = null;
@@ -79,7 +79,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                             field.FieldValue = dr1[column.ColumnName].ToString();
                         }
 
-                        m_list.Add(field);
+                        list.Add(field);
                     }
                 }
             }
@@ -89,6 +89,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                 throw e;
             }
 
+            m_list = list;
             return m_list;
         }
 

@@ -725,13 +725,12 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
         /// Starts from a copy of the cabinet's mapped extra fields, so the shared mapping data
         /// stays unchanged between documents. A field already present gets its value replaced: the
         /// value id for a category, the text otherwise. A field not present is appended as a new
-        /// linked row. This fails if the cabinet has no mapping data, because the original set is
-        /// then null.
+        /// linked row. When the cabinet has no mapping data, it starts from an empty set.
         /// </summary>
         private FilingCabinetExtraFieldsTDSet GetOverrideExtraFieldValueSet(FilingCabinetExtraFieldsTDSet dsOrig_ExtraFields, 
             DocMigrateExtraValueSet dsOverrideExtraValue)
         {
-            FilingCabinetExtraFieldsTDSet dsOutput = dsOrig_ExtraFields.Copy() as FilingCabinetExtraFieldsTDSet;
+            FilingCabinetExtraFieldsTDSet dsOutput = dsOrig_ExtraFields != null ? dsOrig_ExtraFields.Copy() as FilingCabinetExtraFieldsTDSet : new FilingCabinetExtraFieldsTDSet();
 
             foreach ( DocMigrateExtraValueSet.ExtraDataRow dr in dsOverrideExtraValue.ExtraData )
             {
@@ -844,11 +843,11 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                 {
                     sDocTitle = Path.GetFileNameWithoutExtension(docRow.FileName);
                 }
-                // The errors collection is shared across calls and only grows. Once one document
-                // fails, every later call with the same collection also reports Error, and those
-                // files are not journalled.
-                errors.Add(DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, null, MigratedFrom.DB_Assignment));
-                if (errors.Count > 0)
+                // The errors collection is shared across calls and only grows, so the result is
+                // decided by this document's own errors.
+                ErrorCollection docErrors = DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, null, MigratedFrom.DB_Assignment);
+                errors.Add(docErrors);
+                if (docErrors.Count > 0)
                 {
                     result = MigrationResult.Error;
                 }
@@ -901,8 +900,9 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                     sDocTitle = Path.GetFileNameWithoutExtension(docRow.FileName);
                 }
 
-                errors.Add(DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, null, MigratedFrom.DB_VPM_DOC));
-                if (errors.Count > 0)
+                ErrorCollection docErrors = DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, null, MigratedFrom.DB_VPM_DOC);
+                errors.Add(docErrors);
+                if (docErrors.Count > 0)
                 {
                     result = MigrationResult.Error;
                 }
@@ -987,12 +987,12 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                                 }
                                 else
                                 {
-                                    // For a non-category extra field, the id and an empty value
-                                    // are added. The folder name is not stored as the value.
+                                    // For a non-category extra field, the id and the folder name
+                                    // as the value are added.
                                     fsDocInfo.dsExtraValue.AddExtraValue(
                                         ds.ExtraFieldId,
                                         BePrimaryKey.NULL_PRIMARY_KEY,
-                                        string.Empty,
+                                        sFolderName,
                                         false);
                                 }
                                 return;
@@ -1092,9 +1092,10 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                     sDocTitle = Path.GetFileNameWithoutExtension(sFileName);
 
                 }
-                errors.Add(DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, fsDocInfo.dsExtraValue, 
-                     MigratedFrom.FS_Client));
-                if (errors.Count > 0)
+                ErrorCollection docErrors = DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, fsDocInfo.dsExtraValue, 
+                     MigratedFrom.FS_Client);
+                errors.Add(docErrors);
+                if (docErrors.Count > 0)
                 {
                     result = MigrationResult.Error;
                 }
@@ -1179,8 +1180,8 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
         }
         /// <summary>
         /// This mirrors UpdateClientSetupDirInfo, but in directory view it matches "[LN]" and looks
-        /// up the contact by last name. It assigns DefaultClientFilingCabinet, not the contact
-        /// cabinet. There is no "Client Code" case in the profile branch.
+        /// up the contact by last name. It assigns DefaultContactFilingCabinet. There is no
+        /// "Client Code" case in the profile branch.
         /// </summary>
         public void UpdateContactSetupDirInfo(FileStoreDocInfo fsDocInfo, int nDirLevel, string sFolderName)
         {
@@ -1188,7 +1189,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
 
             if (_docmentsTabViewMode == DocumentsTabViewMode.DirectoryView && _docManagementMode == DocumentManagementMode.VPM)
             {
-                fsDocInfo.fcKey = DefaultClientFilingCabinet;
+                fsDocInfo.fcKey = DefaultContactFilingCabinet;
                 string[] aryCreationRule = _contactDocsAlgorithm.Split('\\');
                 if (aryCreationRule.Length >= nDirLevel)
                 {
@@ -1238,7 +1239,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                                     fsDocInfo.dsExtraValue.AddExtraValue(
                                         ds.ExtraFieldId,
                                         BePrimaryKey.NULL_PRIMARY_KEY,
-                                        string.Empty,
+                                        sFolderName,
                                         false);
                                 }
                                 return;
@@ -1323,9 +1324,10 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects {
                     sDocTitle = Path.GetFileNameWithoutExtension(sFileName);
 
                 }
-                errors.Add(DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, fsDocInfo.dsExtraValue,
-                    MigratedFrom.FS_Contact));
-                if (errors.Count > 0)
+                ErrorCollection docErrors = DMMigrateDocument(sFileName, sDocTitle, fcKey, contactId, assignmentId, fsDocInfo.dsExtraValue,
+                    MigratedFrom.FS_Contact);
+                errors.Add(docErrors);
+                if (docErrors.Count > 0)
                 {
                     result = MigrationResult.Error;
                 }

@@ -146,7 +146,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
 
                 // A CurrentVersion of 0 in the row leaves _currentVersion at INITIAL_VERSION.
                 if (infoRow.CurrentVersion == 0)
-                    _centralAssignmentId = BePrimaryKey.NULL_PRIMARY_KEY;
+                    _currentVersion = INITIAL_VERSION;
                 else
                     _currentVersion = new BePrimaryKey(infoRow.CurrentVersion);
 

@@ -114,6 +114,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                     System.Diagnostics.Trace.WriteLine(string.Format("DM::DocumentMailMerge:: ExecuteMailMerge - Error Exception -{0}, Stack = {1}", caught.Message, caught.StackTrace));
                     ValnevikLog.Error("ExecuteMailMerge. Error: " + caught.Message);
                     errors.Add("ExecuteMailMerge errors: " + caught.Message);
+                    try { _mailMerge.FinaliseApplication(false); } catch (Exception) { }
                 }
             }
             else
@@ -171,6 +172,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                 {
                     ValnevikLog.Error("ExecuteMailMerge. Error: " + caught.Message);
                     errors.Add("ExecuteMailMerge errors: " + caught.Message);
+                    try { _mailMerge.FinaliseApplication(false); } catch (Exception) { }
                 }
             }
             else

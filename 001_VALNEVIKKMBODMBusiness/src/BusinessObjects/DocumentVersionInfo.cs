@@ -626,8 +626,15 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
                 parameters[11].Value = this.IsSendViaPost;
                 parameters[12].Value = this.IsApprovalRequired;
                 // DocumentStatus is dereferenced with no null check; a NULL_DOC_STATUS value is
-                // sent as its own id, unlike in CreateNewVersionToDB.
-                parameters[13].Value = this.DocumentStatus.DocumentStatusId.ToInt();
+                // sent as DBNull, as in CreateNewVersionToDB.
+                if (this.DocumentStatus == DocumentStatus.NULL_DOC_STATUS)
+                {
+                    parameters[13].Value = System.DBNull.Value;
+                }
+                else
+                {
+                    parameters[13].Value = this.DocumentStatus.DocumentStatusId.ToInt();
+                }
                 if (this._sentDate == DateUtil.NULL_DATE)
                 {
                     parameters[14].Value = System.DBNull.Value;

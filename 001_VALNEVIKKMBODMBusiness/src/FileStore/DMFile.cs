@@ -140,14 +140,13 @@ namespace VALNEVIK.KM.BO.DMBusiness.FileStore
 					{
 						try
 						{
-							// Template failures are shown in a message box, not added to errors.
-							// The caller can then see an empty collection even though nothing was
-							// created.
+							// Template failures are shown in a message box and added to errors.
 							errors.Add(CreateSpreadSheet(standardId, ref sCreatedFileName));
 						}
 						catch (Exception excep)
 						{
 							DMMessageBox.ShowErrorMessage(excep.Message);
+							errors.Add(excep.Message);
 						}
 					}
 					else
@@ -171,6 +170,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.FileStore
 						catch (Exception excep)
 						{
 							DMMessageBox.ShowErrorMessage(excep.Message);
+							errors.Add(excep.Message);
 						}
 					}
 					else
@@ -1293,18 +1293,18 @@ namespace VALNEVIK.KM.BO.DMBusiness.FileStore
             int verId;
             bool bValidRefNum = DocumentManager.ExtractIdsFromFileName(fileName, out docId, out verId);
             bool bSentStatus = OfficeHelper.GetSentStatus(fullPathName);
-            // A file whose name is not a reference number, or a mail already sent, is moved into
-            // the temp folder under a unique name and opened there by the shell. Its original path
-            // no longer exists afterwards.
+            // A file whose name is not a reference number, or a mail already sent, is copied into
+            // the temp folder under a unique name and opened there by the shell. The original file
+            // stays at its path.
             if (bValidRefNum == false || bSentStatus)
             {
                 try
                 {
                     string tempFn = GetReadOnlyTempMsgFilename( fullPathName );
-                    // This is File.Move, not File.Copy, so the source disappears from
-                    // fullPathName. CleanUpDmTempFiles later removes the moved copy once it is
+                    // This is File.Copy, so the source stays at fullPathName.
+                    // CleanUpDmTempFiles later removes the copy once it is
                     // unused for three days.
-                    File.Move( fullPathName, tempFn );
+                    File.Copy( fullPathName, tempFn );
                     Process.Start( tempFn );
                 }
                 catch (Exception exc)

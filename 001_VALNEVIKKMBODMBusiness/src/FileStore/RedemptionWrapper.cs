@@ -99,6 +99,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.FileStore
 				if (_rdoSession != null)
 				{
 					if (_isExplicitlyLoggedOn) _rdoSession.Logoff();
+					_isExplicitlyLoggedOn = false;
 					OfficeHelper.ReleaseComObject(_rdoSession);
 					_rdoSession = null;
 				}

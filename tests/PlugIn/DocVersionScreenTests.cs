@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
-using VALNEVIK.KM.BO.DMBusiness.FileStore;
 using VALNEVIK.KM.DM.Tests.Support;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
@@ -21,7 +20,7 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
 
         /// <summary>
         /// A double-click opens the version of the row in its default mode: a Word document's default ('E') opens it
-        /// read-only, so a read-only copy of that version is fetched to the employee's read-only location.
+        /// for editing, so that version is checked out to the employee.
         /// </summary>
         [Fact]
         public void Version_screen_lists_both_versions_and_a_double_click_opens_the_version_of_the_row()
@@ -43,9 +42,9 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 DoubleClick(grid, 1);
                 Screens.Settle();
 
-                string copy = Path.Combine(CheckoutLocation.GetReadOnlyLocation(LoggedIn), doc.DocumentId.ToInt() + "_1-" + doc.Title + "_R.docx");
-                Assert.True(File.Exists(copy), copy + " was not fetched; " + screens.Dialogs);
-                Assert.Equal(firstText, File.ReadAllText(copy));
+                DocumentVersionInfo info = DocumentManager.Document_GetCheckOutInfo(doc.DocumentId, Docs.Version1);
+                Assert.True(info.GetCheckedOutStatus(LoggedIn) == DocumentVersionInfo.CheckedOutStatus.CheckedOutBySameEmployee, screens.Dialogs);
+                Assert.Equal(firstText, File.ReadAllText(info.CheckedOutLocation));
             }
         }
 

@@ -47,9 +47,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Commands.Documents
             }
             else if (openMode == DMOpenDocController.OpenDocMode.DefaultMode)
             {
-                // Only a DefaultOpenMode of 'E' gives read mode here; every other value gives edit
+                // Only a DefaultOpenMode of 'E' gives edit mode here; every other value gives read
                 // mode.
-                bIsEditMode = !(oDoc.Application.DefaultOpenMode == 'E');
+                bIsEditMode = (oDoc.Application.DefaultOpenMode == 'E');
             }
 
             BePrimaryKey empId = CentralHelper.GetCurrentLoginEmployeeId();

@@ -1085,15 +1085,29 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         {
             // Runs on the worker thread started by LoadData. The approver defaults to the
             // logged-in employee only on first use, so an approver picked from the menu is kept.
-            if (_currentApproverId.IsNull())
+            try
             {
-                _currentApproverId = CentralHelper.GetCurrentLoginEmployeeId();
-                _approver = new CentralEmployee(_currentApproverId);
+                if (_currentApproverId.IsNull())
+                {
+                    _currentApproverId = CentralHelper.GetCurrentLoginEmployeeId();
+                    _approver = new CentralEmployee(_currentApproverId);
+                }
+                _dsDocuments = GetDataFromDb();
+                // The data is fetched on the worker thread, but binding touches the grid, so it is
+                // marshalled to the UI thread with Invoke once the handle exists.
+                if (gridDocument.IsHandleCreated)
+                {
+                    gridDocument.Invoke(new EventHandler(BindData));
+                }
+                else
+                {
+                    BindData(gridDocument, EventArgs.Empty);
+                }
             }
-            _dsDocuments = GetDataFromDb();
-            // The data is fetched on the worker thread, but binding touches the grid, so it is
-            // marshalled to the UI thread with Invoke.
-            gridDocument.Invoke(new EventHandler(BindData));
+            catch (Exception ex)
+            {
+                MessageBox.Show("DMApprovalHomePageControl.GetData Error: " + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
         }
 
 
@@ -2263,7 +2277,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
             // Reads the ids from the grid cells, not from the typed row, and casts them to int.
             VALNEVIKGridRow dataRow = gridDocument.GetRow();
-            if (dataRow == null)
+            if (dataRow == null || dataRow.RowType != VALNEVIKGridRowType.Record)
             {
                 return;
             }
@@ -2476,6 +2490,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
                 this.pnlMostRecentlyUsedDocFilterOptions.Visible = true;
 
 
+                gridDocument.RootTable.RemoveFilter();
+                gridDocument.RootTable.ClearFormatConditions();
+
                 // Trashed documents in the recently used views are struck through. This relies on
                 // the Trashed column holding the text "Yes".
                 VALNEVIKGridColumn trashedCol = gridDocument.RootTable.GetColumnByKey("Trashed");
@@ -2490,6 +2507,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
             {
                 CheckedShowModeContentMenu(this.mItemMostRecentlyUsedDocAll);
                 this.gridDocument.RootTable.Caption = Resources.HomePage_Most_Recently_Used_Documents_All;
+                gridDocument.RootTable.RemoveFilter();
+                gridDocument.RootTable.ClearFormatConditions();
 
 
                 _showMode = mode;
@@ -2840,6 +2859,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
             if (DialogResult.OK == MyPrinterDialog.ShowDialog(this))
             {
+                thePrinterName = MyPrinterDialog.PrinterSettings.PrinterName;
                 if (curRows.Length > 0)
                 {
                     BePrimaryKey empId = CentralHelper.GetCurrentLoginEmployeeId();

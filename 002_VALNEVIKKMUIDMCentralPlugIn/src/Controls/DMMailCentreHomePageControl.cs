@@ -120,9 +120,20 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         {
             // The field is replaced before BindData runs, so BindData always binds the set just
             // fetched.
-            _dsDocuments = GetDataFromDb();
-            // Bind data with data source in the main thread
-            gridDocument.Invoke(new EventHandler(BindData));
+            try
+            {
+                MailCentreTDSet ds = GetDataFromDb();
+                // Bind data with data source in the main thread
+                gridDocument.Invoke((MethodInvoker)delegate
+                {
+                    _dsDocuments = ds;
+                    BindData(gridDocument, EventArgs.Empty);
+                });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("DMMailCentreHomePageControl.GetData Error: " + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
         }
         /// <summary>
         /// Shared by the threaded and direct load paths. The total label is updated after binding
@@ -280,6 +291,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         {
             get
             {
+                if (InvokeRequired)
+                {
+                    return (DateTime)Invoke(new Func<DateTime>(() => DateFrom));
+                }
                 DateTime minDate = DateUtil.SQL_MIN_DATE;
                 
                 if (calDateFrom.IsNullDate == false)
@@ -301,6 +316,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         {
             get
             {
+                if (InvokeRequired)
+                {
+                    return (DateTime)Invoke(new Func<DateTime>(() => DateTo));
+                }
                 DateTime maxDate = DateUtil.SQL_MAX_DATE;
 
                 if (calDateTo.IsNullDate == false)
@@ -583,16 +602,17 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         }
 
         /// <summary>
-        /// Maps a grid row to a data row by its RowIndex. This assumes grid row indexes line up
-        /// with the order of the MailCentre table. A null row, or an index outside 0..Count-1 (for
-        /// example a group or header row), returns null, and every caller skips null.
+        /// Maps a grid row to the data row bound to it, so sorting, grouping and filtering do not
+        /// change the match. A null row, or one with no bound data row (for example a group or
+        /// header row), returns null, and every caller skips null.
         /// </summary>
         private MailCentreTDSet.MailCentreRow GetDocumentDataRow(VALNEVIKGridRow curRow)
         {
             MailCentreTDSet.MailCentreRow row = null;
-            if (curRow != null && curRow.RowIndex >= 0 && curRow.RowIndex < _dsDocuments.MailCentre.Count)
+            DataRowView rowView = (curRow != null) ? curRow.DataRow as DataRowView : null;
+            if (rowView != null)
             {
-                row = _dsDocuments.MailCentre[curRow.RowIndex];
+                row = rowView.Row as MailCentreTDSet.MailCentreRow;
             }
             
             return row;
@@ -977,6 +997,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         private void mItemViewToDoList_Click(object sender, EventArgs e)
         {
             VALNEVIKGridRow selectedRow = gridDocument.GetRow();
+            if (selectedRow == null || selectedRow.RowType != VALNEVIKGridRowType.DataRow)
+            {
+                DMMessageBox.ShowWarningMessage(Resources.MSG_Select_single_Doc);
+                return;
+            }
             VALNEVIKGridColumn verInfoColumn = gridDocument.RootTable.GetColumnByKey("VersionId");
 
             BePrimaryKey docKey = new BePrimaryKey((int)selectedRow.Cells[_columnIndexDocumentId].Value);
@@ -1057,11 +1082,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
             VALNEVIKGridRow[] checkedRows = gridDocument.GetCheckedRows();
 
             PrintDialog printDialog = new PrintDialog();
-            // The printer name is read before the dialog is shown.
-            string printerName = printDialog.PrinterSettings.PrinterName;    
             Cursor.Current = Cursors.Arrow;
             if (printDialog.ShowDialog(this) == DialogResult.OK)
             {
+                // The printer name is read after the user has chosen it in the dialog.
+                string printerName = printDialog.PrinterSettings.PrinterName;
                 if (checkedRows.Length > 0)
                 {
                     BePrimaryKey EmpKey = CentralHelper.GetCurrentLoginEmployeeId();

@@ -519,6 +519,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
       // SecuritySettings, so later edits change that table in place; this copy is passed to Save
       // as the before-state and must be taken before any edit.
       _dtOrginalFCSecurity = _filingCabinet.SecuritySettings.Copy() as FilingCabinetDetailTDSet.SecurityDataTable;
+      m_unlinkedFields.Clear();
 
       LoadUIData();
       // Filling the name box and check boxes in LoadUIData raises their change handlers, which set
@@ -849,9 +850,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
       if (col != null && col.Key == "DefaultValueStr")
       {
         GridEXRow row = this.gridExtraFields.GetRow();
-        if (row != null && row.RowIndex >= 0 && row.RowIndex < m_fieldDS.LinkedExtraFields.Count)
+        if (row != null && row.RowIndex >= 0 && row.DataRow is DataRowView)
         {
-          FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow rowData = m_fieldDS.LinkedExtraFields[row.RowIndex];
+          FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow rowData = ((DataRowView)row.DataRow).Row as FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow;
           string strDefValue = string.Empty;
           if (e.Value != null)
           {
@@ -891,11 +892,14 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         {
           e.Value = docCatValueCtrl.GetValueText();
           string tmp = docCatValueCtrl.SelectedExtraValueIds;
-          // An empty selection leaves the previous DefaultValueId in the row, while the text value
-          // is still replaced.
+          // An empty selection clears the DefaultValueId along with the text value.
           if (tmp != string.Empty)
           {
             e.Row.Cells["DefaultValueId"].Value = docCatValueCtrl.SelectedExtraValueIds;
+          }
+          else
+          {
+            e.Row.Cells["DefaultValueId"].Value = System.DBNull.Value;
           }
         }
       }
@@ -1210,6 +1214,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
           this.m_fieldDS,
           this.m_unlinkedFields,
           this._dtOrginalFCSecurity);
+        this._dtOrginalFCSecurity = _filingCabinet.SecuritySettings.Copy() as FilingCabinetDetailTDSet.SecurityDataTable;
         // Cleared only once Save has returned, so if Save throws, the control still reports
         // unsaved changes.
         this._bModified = false;

@@ -294,17 +294,18 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 							{
 								try
 								{
-									// The database assigns the new type's key. The mapping lookup
-									// below searches the local application rows by that key.
+									// The database assigns the new type's key. The local application
+									// row is found by the local id and written under that key.
 									BePrimaryKey typeID = VALNEVIK.KM.BO.DMBusiness.TypedDataSet.DocumentTypesTDSet.CreateDocumentType(row.vc_description, row.vc_name, row.b_active);
 									try
 									{
-										SaveDocumentTypeApplicationMapping(typeID);
+										SaveDocumentTypeApplicationMapping(row.id, typeID);
 									}
 									catch (Exception err2)
 									{
 										DMMessageBox.ShowErrorMessage(Resources.UpdateDocumentType_Fail);
 										ValnevikLog.Debug(err2.Message);
+										boResult = false;
 										break;
 									}
 
@@ -313,6 +314,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 								{
 									DMMessageBox.ShowErrorMessage(Resources.AddDocumentType_Fail);
 									ValnevikLog.Debug(err3.Message);
+									boResult = false;
 									break;
 								}
 							}
@@ -320,7 +322,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 							{
 								// Existing types always have their application mapping written,
 								// even when the type row itself was unchanged.
-								SaveDocumentTypeApplicationMapping(appId);
+								SaveDocumentTypeApplicationMapping(row.id, appId);
 							}
 						}
 					}
@@ -330,11 +332,15 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			return boResult;
 		}
 
-		private void SaveDocumentTypeApplicationMapping(BePrimaryKey docTypeId)
+		/// <summary>
+		/// The link row is found by the type's id in the local data set, which for a type just
+		/// created is not its new key.
+		/// </summary>
+		private void SaveDocumentTypeApplicationMapping(int localTypeId, BePrimaryKey docTypeId)
 		{
 			foreach (VALNEVIK.KM.BO.DMBusiness.TypedDataSet.DMDocTypeApplicationTDSet.ApplicationTypeRow appRow in _dsDocTypeApplication.ApplicationType)
 			{
-				if (appRow.DocumentTypeId == docTypeId.ToInt())
+				if (appRow.DocumentTypeId == localTypeId)
 				{
 					// An application id of zero or less removes the type's mapping; a positive id
 					// updates it. Only the first link row for the type is handled, because of the
@@ -477,7 +483,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		#region EMAIL MANAGEMENT
 		private void PopulateEmailDocumentTypes()
 		{
-			int id = 0;
+			int id = -1;
 			int emailDefaultID = 0;
 
 			try
@@ -516,9 +522,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 				ValnevikLog.Debug(e.Message);
 			}
 
-			// An index of 0 is read as "no saved default found". In that case a type named "Email"
-			// at a later position is preselected instead.
-			if (id == 0 && emailDefaultID > 0)
+			// An index of -1 means "no saved default found". In that case a type named "Email"
+			// is preselected instead, or the first entry when there is none.
+			if (id < 0)
 			{
 				id = emailDefaultID;
 			}

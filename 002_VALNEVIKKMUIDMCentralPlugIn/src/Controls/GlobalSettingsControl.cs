@@ -241,7 +241,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 
             // GetRow may return null on an empty grid, but PopulateDocumentTypes reads the row's
             // cells without checking for that.
-            PopulateDocumentTypes(gridDocumentTypes.GetRow());
+            GridEXRow firstRow = gridDocumentTypes.GetRow();
+            if (firstRow != null)
+            {
+                PopulateDocumentTypes(firstRow);
+            }
 
             LoadFilestorePage();
             LoadApplicationPage();
@@ -498,7 +502,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			ResetAllErrors();
 
 			GridEXRow row = gridDocumentTypes.GetRow();
-			PopulateDocumentTypes(row);
+			if (row != null)
+				PopulateDocumentTypes(row);
 		}
 
 		private void PopulateDocumentTypes(GridEXRow row)

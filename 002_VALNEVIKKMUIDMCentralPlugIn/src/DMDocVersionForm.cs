@@ -573,8 +573,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 }
 
                 string strPublishedOnline = e.Row.Cells["PublishedOnline"].Value.ToString();
-                // The row is looked up by grid position, so this relies on the grid row index
-                // matching the dataset row index.
+                // The row is looked up through the grid row's bound data row.
                 DocumentVersioningTDSet.VersionRow dataRow = this.GetVersionDataRow(e.Row);
                 // Status order is deleted online, then signed, then published, and only the first
                 // match sets the icon. A row matching none of them keeps whatever image the cell
@@ -608,7 +607,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 			if ((curRow != null) &&
 				(curRow.RowIndex >= 0 && curRow.RowIndex < this._dsVersioning.Version.Count))
 			{
-				ret = this._dsVersioning.Version[curRow.RowIndex];
+				DataRowView rowView = curRow.DataRow as DataRowView;
+				if (rowView != null)
+				{
+					ret = rowView.Row as DocumentVersioningTDSet.VersionRow;
+				}
 			}
 
 			return ret;

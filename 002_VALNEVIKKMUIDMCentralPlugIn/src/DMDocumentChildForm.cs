@@ -1029,12 +1029,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 {
                     Janus.Windows.GridEX.GridEXRow[] gridRows = gridDocument.GetCheckedRows();
                     PrintDialog printDialog = new PrintDialog();                    
-                    // The printer name is read before the dialog is shown, so it is the default
-                    // printer, not the one picked in the dialog.
-                    string sPrinter = printDialog.PrinterSettings.PrinterName;
+                    // The printer name is read after the dialog is closed, so it is the printer
+                    // picked in the dialog.
+                    string sPrinter = string.Empty;
                     Cursor.Current = Cursors.Arrow;
                     if (printDialog.ShowDialog(this) == DialogResult.OK && gridRows.Length > 0)
                     {
+                        sPrinter = printDialog.PrinterSettings.PrinterName;
                         KeyId employeeId = GetCurrentLoginEmployeeId();
                         for (int i = 0; i < gridRows.Length; i++)
                         {
@@ -1323,15 +1324,23 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                         // The list is not reloaded. Each deleted id is matched against the ticked
                         // rows, and that data row is removed locally; break stops after the first
                         // match for each id.
+                        List<DMContactDocumentsTDSet.DocumentRow> checkedRows = new List<DMContactDocumentsTDSet.DocumentRow>();
+                        foreach (Janus.Windows.GridEX.GridEXRow gridRow in gridRows)
+                        {
+                            DMContactDocumentsTDSet.DocumentRow checkedRow = GetDocumentDataRow(gridRow);
+                            if (checkedRow != null)
+                            {
+                                checkedRows.Add(checkedRow);
+                            }
+                        }
                         foreach (SoftDeleteDocTDSet.DocumentsRow documentRow in multiSoftDeleteForm.DeletedDocSet.Documents)
                         {
-                            foreach (Janus.Windows.GridEX.GridEXRow gridRow in gridRows)
+                            foreach (DMContactDocumentsTDSet.DocumentRow row in checkedRows)
                             {
-                                DMContactDocumentsTDSet.DocumentRow row =
-                                   GetDocumentDataRow(gridRow);
-                                if (row != null && row.DocumentID == documentRow.DocumentId)
+                                if (row.DocumentID == documentRow.DocumentId)
                                 {
                                     _dsDocuments.Document.RemoveDocumentRow(row);
+                                    checkedRows.Remove(row);
                                     break;
                                 }
                             }
@@ -2446,9 +2455,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         
         private void mItemViewTaskList_Click(object sender, EventArgs e)
         {
-            // No null check is made here. The cells are cast straight to int, so the DocumentID
+            // Only record rows are used. The cells are cast straight to int, so the DocumentID
             // and Version cells must hold int values.
             Janus.Windows.GridEX.GridEXRow gridRow = gridDocument.GetRow();
+            if (gridRow == null || gridRow.RowType != Janus.Windows.GridEX.RowType.Record)
+            {
+                return;
+            }
             KeyId docId = new KeyId((int)gridRow.Cells["DocumentID"].Value);
             KeyId version = new KeyId((int)gridRow.Cells["Version"].Value);
             string docTitle = gridRow.Cells["Document Title"].Value.ToString();

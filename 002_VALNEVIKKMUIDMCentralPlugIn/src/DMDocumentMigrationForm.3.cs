@@ -214,8 +214,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         }
 
         /// <summary>
-        /// The grid row index is used directly as the index into ClientSetup; the new-row line
-        /// (index below zero) or an index past the end gives null.
+        /// The data row bound to the grid row is returned; the new-row line (index below zero)
+        /// or an index past the end gives null.
         /// </summary>
         private DataMigrationSetupTDSet.ClientSetupRow GetClientDocSetupRow(GridEXRow gridRow)
         {
@@ -223,7 +223,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
             if (gridRow != null && gridRow.RowIndex >= 0 && gridRow.RowIndex < _docMigration.DataMigrationSetup.ClientSetup.Count)
             {
-                dataRow = _docMigration.DataMigrationSetup.ClientSetup[gridRow.RowIndex];
+                System.Data.DataRowView rowView = gridRow.DataRow as System.Data.DataRowView;
+                if (rowView != null)
+                    dataRow = rowView.Row as DataMigrationSetupTDSet.ClientSetupRow;
             }
 
             return dataRow;

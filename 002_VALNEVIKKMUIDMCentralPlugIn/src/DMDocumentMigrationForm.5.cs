@@ -109,7 +109,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
 
               // The next three elements are written only when mapping data exists. The loader
-              // expects them at positions 6, 7 and 8 for every Extra Field row.
+              // reads them at positions 6, 7 and 8 when they are there.
               FolderExtraValueMappingTDSet exMapping = this._docMigration.DataMigrationSetup.GetContactLevelMappingData(ContactLevelId) as
                 FolderExtraValueMappingTDSet;
               if (exMapping != null)
@@ -251,7 +251,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
           // DirFilingInfo
           string DirFilingInfo = childNode.ChildNodes.Item(3).InnerText;
           // MapCompleted
-          string MapCompleted = childNode.ChildNodes.Item(5).InnerText;
+          string MapCompleted = childNode.ChildNodes.Item(4).InnerText;
 
           // The level id is not taken from the XML. The row is added and its id is looked up again
           // by DirLevel, so DirLevel must be unique within the loaded setups.
@@ -261,9 +261,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
           {
             FolderContactNameMappingTDSet FCNMtds = new FolderContactNameMappingTDSet();
             {
-              // GetElementsByTagName searches the whole document, so Item(0) is the first
-              // NameMapping anywhere, whichever row it belongs to.
-              XmlNodeList NameMappingList = xmlDocument.GetElementsByTagName("NameMapping");
+              XmlNodeList NameMappingList = ((XmlElement)childNode).GetElementsByTagName("NameMapping");
               foreach (XmlNode childNode_NM in NameMappingList.Item(0).ChildNodes)
               {
                 FolderContactNameMappingTDSet.MappingRow mappingRow = FCNMtds.Mapping.NewMappingRow();
@@ -314,7 +312,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
           {
             FolderFCMappingTDSet FFCMtds = new FolderFCMappingTDSet();
             {
-              XmlNodeList FCMappingList = xmlDocument.GetElementsByTagName("FCMapping");
+              XmlNodeList FCMappingList = ((XmlElement)childNode).GetElementsByTagName("FCMapping");
               foreach (XmlNode childNode_FC in FCMappingList.Item(0).ChildNodes)
               {
                 FolderFCMappingTDSet.MappingRow mappingRow = FFCMtds.Mapping.NewMappingRow();
@@ -380,7 +378,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
           // DirFilingInfo
           string DirFilingInfo = childNode.ChildNodes.Item(3).InnerText;
           // MapCompleted
-          string MapCompleted = childNode.ChildNodes.Item(5).InnerText;
+          string MapCompleted = childNode.ChildNodes.Item(4).InnerText;
 
 
           this._docMigration.DataMigrationSetup.ContactSetup.AddContactSetupRow(DirLevel, DirFilingInfo, MapToDMField, "Yes", MapCompleted);
@@ -393,7 +391,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
               {
                 FolderContactNameMappingTDSet FCNMtds = new FolderContactNameMappingTDSet();
                 {
-                  XmlNodeList NameMappingList = xmlDocument.GetElementsByTagName("NameMapping");
+                  XmlNodeList NameMappingList = ((XmlElement)childNode).GetElementsByTagName("NameMapping");
                   foreach (XmlNode childNode_NM in NameMappingList.Item(0).ChildNodes)
                   {
                     FolderContactNameMappingTDSet.MappingRow mappingRow = FCNMtds.Mapping.NewMappingRow();
@@ -408,6 +406,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
               }
             case "Extra Field":
               {
+                // No mapping data was saved for this level.
+                if (childNode.ChildNodes.Count < 9)
+                  break;
                 FolderExtraValueMappingTDSet FEVMtds = new FolderExtraValueMappingTDSet();
                 FEVMtds.IsExtraFieldCategory = false;
                 if (childNode.ChildNodes.Item(6).InnerText == "Yes")
@@ -443,7 +444,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
               {
                 FolderFCMappingTDSet FFCMtds = new FolderFCMappingTDSet();
                 {
-                  XmlNodeList FCMappingList = xmlDocument.GetElementsByTagName("FCMapping");
+                  XmlNodeList FCMappingList = ((XmlElement)childNode).GetElementsByTagName("FCMapping");
                   foreach (XmlNode childNode_FC in FCMappingList.Item(0).ChildNodes)
                   {
                     FolderFCMappingTDSet.MappingRow mappingRow = FFCMtds.Mapping.NewMappingRow();

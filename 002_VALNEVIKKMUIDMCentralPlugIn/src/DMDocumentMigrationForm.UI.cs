@@ -61,12 +61,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             TypedDataSet.DataMigrationSetupTDSet.ContactSetupRow row = null;
 
-            // Grid rows are matched to ContactSetup by position. This depends on the grid's row
-            // order matching the table's row order. It returns null for the new-record row (index
+            // Grid rows are matched to ContactSetup through the bound data row, so the grid's
+            // sort order does not matter. It returns null for the new-record row (index
             // < 0) or an index out of range.
             if (gridRow != null && gridRow.RowIndex >= 0 && gridRow.RowIndex < _docMigration.DataMigrationSetup.ContactSetup.Count)
             {
-                row = _docMigration.DataMigrationSetup.ContactSetup[gridRow.RowIndex];
+                DataRowView rowView = gridRow.DataRow as DataRowView;
+                row = (rowView != null) ? rowView.Row as TypedDataSet.DataMigrationSetupTDSet.ContactSetupRow : null;
             }
             return row;
         }
@@ -506,11 +507,28 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             SetAuthor(_docMigration.AuthorId);
 
-            // Each radio pair is driven by one button. Anything other than Complete or Outbound
-            // checks only that button as false. Whether the partner button then shows checked
-            // depends on the designer.
-            radComplete.Checked = (_docMigration.DocStatus == DocumentStatus.Complete);
-            radOutbound.Checked = (_docMigration.DocumentSource == DMDocMigration.DefaultSource.Outbound);
+            // Each radio pair is set explicitly. The button that should be on is checked before
+            // its partner is cleared, so the shared handlers always see the intended state.
+            if (_docMigration.DocStatus == DocumentStatus.Complete)
+            {
+                radComplete.Checked = true;
+                radInProgress.Checked = false;
+            }
+            else
+            {
+                radInProgress.Checked = true;
+                radComplete.Checked = false;
+            }
+            if (_docMigration.DocumentSource == DMDocMigration.DefaultSource.Outbound)
+            {
+                radOutbound.Checked = true;
+                radInbound.Checked = false;
+            }
+            else
+            {
+                radInbound.Checked = true;
+                radOutbound.Checked = false;
+            }
         }
 
         void SaveAdditionalDetailsPage()
@@ -636,6 +654,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
         void InitAppMappingGrid()
         {
+            this._docMigration.AppDocTypeMappingSet.Mapping.Clear();
             foreach (TypedDataSet.DMApplicationListSet.ApplicationRow appRow in this._docMigration.ApplicationSet.Application)
             {
                 // Adds one mapping row per application. The first document type found for that

@@ -292,8 +292,15 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                     else
                     {
-                        filingCabinetMaintainceControl.SaveFilingCabinet();
-                        this.LoadFilingCabinets();
+                        if (filingCabinetMaintainceControl.SaveFilingCabinet())
+                        {
+                            this.LoadFilingCabinets();
+                        }
+                        else
+                        {
+                            this.DoSelectFilingCabinet(filingCabinetMaintainceControl.FilingCabinetKey);
+                            bSelect = false;
+                        }
                     }
                 }
             }

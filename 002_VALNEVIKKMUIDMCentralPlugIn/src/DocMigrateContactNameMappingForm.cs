@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 
 using VALNEVIK.KM.Lib.Core;
@@ -159,14 +160,14 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private FolderContactNameMappingTDSet.MappingRow GetNameDataRow( Janus.Windows.GridEX.GridEXRow gridRow )
         {
             FolderContactNameMappingTDSet.MappingRow row = null;
-            // The grid index is only used when it falls inside the table, so a new-item row or an
-            // index past the end gives null instead of throwing.
+            // The table row is taken from the grid row's bound data, so a new-item row or a row
+            // without bound data gives null instead of throwing.
             if ( gridRow != null &&
                 gridRow.RowIndex >= 0 &&
-                gridRow.RowIndex < _dsFolderContactNameMapping.Mapping.Count )
+                gridRow.DataRow is DataRowView )
             {
                 // user select 1 record
-                row = _dsFolderContactNameMapping.Mapping[gridRow.RowIndex];
+                row = ( ( DataRowView )gridRow.DataRow ).Row as FolderContactNameMappingTDSet.MappingRow;
             }
 
             return row;

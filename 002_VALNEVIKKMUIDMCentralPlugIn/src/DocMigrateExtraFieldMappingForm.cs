@@ -115,8 +115,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             }
 
             // UpdateData commits any row still being edited, so the completeness check sees it. If
-            // the commit fails, this folder-name error is not added.
-            if (gridMapping.UpdateData() && !_dsFolderExtraValueMapping.IsAllFolderNameMappingDone())
+            // the commit fails, this folder-name error is added as well.
+            if (!gridMapping.UpdateData() || !_dsFolderExtraValueMapping.IsAllFolderNameMappingDone())
             {
                 errorList.Add(gridMapping.Name, Properties.Resources.FolderExtraFieldMapping_Error_FolderName);
             }

@@ -257,8 +257,8 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 
             // validate mappings
             // FolderName is required
-            if (gridMapping.UpdateData()
-                && !_dsFolderFCMapping.IsAllFolderNameMappingDone())
+            if (!gridMapping.UpdateData()
+                || !_dsFolderFCMapping.IsAllFolderNameMappingDone())
             {
                 errors.Add(this.gridMapping.Name, Properties.Resources.FCMapping_Error_FolderName);
             }

@@ -58,10 +58,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 			    var bulkMailMergeWordAppController = new BulkMailMergeWordAppController();
 			    bulkMailMergeWordAppController.LaunchWordApp();
                 
-                // errs is never cleared inside the loop, so after one failed copy every later
-                // contact is skipped.
+                // errs is reset for each contact, so one failed copy skips only that contact.
                 foreach (ContactProfile profile in contactProfileList)
 				{
+					errs = new ErrorCollection();
 				    Trace.WriteLine(string.Format("DM::MailMergeWizard:: CreateMergedWordDocumentForEmail - ContactProfile = ContactId = {0},  Title = {1}", profile.ContactId, profile.Title));
 				    
 					var outputFilePath = CreateAndReturnMergedWordFilePath(tempFileName, profile.ContactId.ToString(CultureInfo.InvariantCulture), title);

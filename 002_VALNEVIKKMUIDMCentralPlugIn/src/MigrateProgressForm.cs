@@ -694,8 +694,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                _progressForm.WriteMigrationReport("Migration error in DoMigrateVPMAssignmentDocRow: " + exp.Message);
             }
         }
         #endregion
@@ -769,8 +770,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                _progressForm.WriteMigrationReport("Migration error in DoMigrateCentralDocRow: " + exp.Message);
             }
         }
         #endregion
@@ -875,8 +877,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     _progressForm.ShowStatus(statusInfo);
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                _progressForm.WriteMigrationReport("Migration error in DoMigrateClientsDoc: " + exp.Message);
             }
         }
         #endregion
@@ -974,8 +977,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                     _progressForm.ShowStatus(statusInfo);
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                _progressForm.WriteMigrationReport("Migration error in DoMigrateContactsDoc: " + exp.Message);
             }
         }
         #endregion

@@ -2173,15 +2173,13 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             (Janus.Windows.GridEX.GridEXRow curRow)
         {
             DMContactDocumentsTDSet.DocumentRow row = null;
-            // Returns null for a missing row or a row index outside the dataset, for example group
+            // Returns null for a missing row or a row with no bound data, for example group
             // or filter rows.
-            if (curRow != null && curRow.RowIndex >= 0 &&
-                curRow.RowIndex < _dsDocuments.Document.Count)
+            if (curRow != null && curRow.DataRow is DataRowView)
             {
 
-                // The grid row index is used as a position in the Document table. This holds only
-                // while the grid order matches the table order.
-                row = _dsDocuments.Document[curRow.RowIndex];
+                // The Document row is the one bound to the grid row, whatever the grid's order.
+                row = ((DataRowView)curRow.DataRow).Row as DMContactDocumentsTDSet.DocumentRow;
             }
             return row;                        
         }

@@ -850,12 +850,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             DataMigrationSetupTDSet.AssignmentSetupRow rtnRow = null;
             if(gridRow != null)
             {
-                // The grid row index is mapped straight to the table position, which holds only
-                // while the grid is not sorted or filtered differently from the table.
-                // Out-of-range rows give null.
-                if(gridRow.RowIndex >= 0 && gridRow.RowIndex < _docMigration.DataMigrationSetup.AssignmentSetup.Count)
+                // The table row is the one bound to the grid row, whatever the grid's order. A
+                // row with no bound data gives null.
+                if(gridRow.DataRow is DataRowView)
                 {
-                    rtnRow = _docMigration.DataMigrationSetup.AssignmentSetup[gridRow.RowIndex];
+                    rtnRow = ((DataRowView)gridRow.DataRow).Row as DataMigrationSetupTDSet.AssignmentSetupRow;
                 }
             }
             return rtnRow;

@@ -178,13 +178,12 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             DocMigrateFilingCabinetExtraFieldMapTDSet.MappedRow row = null;
 
-            // A grid row outside the bounds of the mapped table gives null, for example when
-            // nothing is selected. Callers must handle null.
+            // A grid row with no bound data gives null, for example when nothing is selected.
+            // Callers must handle null.
             if (gridRow != null
-            && gridRow.RowIndex >= 0
-            && gridRow.RowIndex < _docMigration.FilingCabinetExtraValueMappingSet.Mapped.Count)
+            && gridRow.DataRow is System.Data.DataRowView)
             {
-                row = _docMigration.FilingCabinetExtraValueMappingSet.Mapped[gridRow.RowIndex];
+                row = ((System.Data.DataRowView)gridRow.DataRow).Row as DocMigrateFilingCabinetExtraFieldMapTDSet.MappedRow;
             }
 
             return row;

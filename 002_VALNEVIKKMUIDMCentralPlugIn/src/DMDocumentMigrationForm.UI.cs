@@ -695,9 +695,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             TypedDataSet.ApplicationDocumentTypeMapSet.MappingRow row = null;
 
-            if (gridRow != null && gridRow.RowIndex >= 0 && gridRow.RowIndex < _docMigration.AppDocTypeMappingSet.Mapping.Count)
+            if (gridRow != null && gridRow.DataRow is DataRowView)
             {
-                row = _docMigration.AppDocTypeMappingSet.Mapping[gridRow.RowIndex];
+                row = ((DataRowView)gridRow.DataRow).Row as TypedDataSet.ApplicationDocumentTypeMapSet.MappingRow;
             }
             return row;
         }

@@ -158,11 +158,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private FolderExtraValueMappingTDSet.MappingRow GetMappingRow(GridEXRow gridRow)
         {
             FolderExtraValueMappingTDSet.MappingRow selRow = null;
-            // This relies on grid row indexes matching the positions in the Mapping table.
-            // Out-of-range rows, such as the new-row placeholder, give null.
-            if (gridRow != null && gridRow.RowIndex >= 0 && gridRow.RowIndex < _dsFolderExtraValueMapping.Mapping.Count)
+            // The Mapping row is the one bound to the grid row, whatever the grid's order. Rows
+            // with no bound data, such as the new-row placeholder, give null.
+            if (gridRow != null && gridRow.DataRow is System.Data.DataRowView)
             {
-                selRow = _dsFolderExtraValueMapping.Mapping[gridRow.RowIndex];
+                selRow = ((System.Data.DataRowView)gridRow.DataRow).Row as FolderExtraValueMappingTDSet.MappingRow;
             }
 
             return selRow;

@@ -291,10 +291,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         {
             FolderFCMappingTDSet.MappingRow row = null;
             if (gridRow != null
-                && gridRow.RowIndex >= 0
-                && gridRow.RowIndex < _dsFolderFCMapping.Mapping.Count)
+                && gridRow.DataRow is DataRowView)
             {
-                row = _dsFolderFCMapping.Mapping[gridRow.RowIndex];
+                row = ((DataRowView)gridRow.DataRow).Row as FolderFCMappingTDSet.MappingRow;
             }
 
             return row;

@@ -346,12 +346,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 				 column.Key == "CategoryValue")
 			{
 				GridEXRow row = grdProfiling.GetRow();
-				// The grid row index is used directly as an index into the LinkedExtraFields
-				// table. That index is only valid while the grid shows the rows in table order,
-				// and the bounds check guards against an index outside the table.
-				if (row != null && row.RowIndex >= 0 && row.RowIndex < _dsExtraFields.LinkedExtraFields.Count)
+				// The LinkedExtraFields row is the one bound to the grid row, whatever the grid's
+				// order.
+				if (row != null && row.DataRow is DataRowView)
 				{
-					FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow extraFieldRow = _dsExtraFields.LinkedExtraFields[row.RowIndex];
+					FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow extraFieldRow = ((DataRowView)row.DataRow).Row as FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow;
 
 					string valueText = string.Empty;
 					if (e.Value != null)

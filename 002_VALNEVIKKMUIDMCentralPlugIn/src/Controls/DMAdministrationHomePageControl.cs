@@ -928,12 +928,12 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private DocumentsCheckOutAllTDSet.tDocListCheckedOutAllRow GetSelectedDocumentDataRow(VALNEVIKGridRow curRow)
 		{
 			DocumentsCheckOutAllTDSet.tDocListCheckedOutAllRow tdRow = null;
-			// The grid row index is used as a position in the typed table. Any index outside 0 to
-			// Count-1, or a null row, yields null.
+			// The typed row is the one bound to the grid row, whatever the grid's order. A row
+			// with no bound data, or a null row, yields null.
 			if (curRow != null &&
-				curRow.RowIndex >= 0 && curRow.RowIndex < _dsDocuments.tDocListCheckedOutAll.Count)
+				curRow.DataRow is DataRowView)
 			{
-				tdRow = _dsDocuments.tDocListCheckedOutAll[curRow.RowIndex];
+				tdRow = ((DataRowView)curRow.DataRow).Row as DocumentsCheckOutAllTDSet.tDocListCheckedOutAllRow;
 			}
 			return tdRow;
 		}
@@ -1525,9 +1525,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		{
 			DocumentsOutstandingAllDocTDSet.tAllOutstandingDocRow tdRow = null;
 			if (curRow != null &&
-				curRow.RowIndex >= 0 && curRow.RowIndex < _dsDocAllOutstanding.tAllOutstandingDoc.Count)
+				curRow.DataRow is DataRowView)
 			{
-				tdRow = _dsDocAllOutstanding.tAllOutstandingDoc[curRow.RowIndex];
+				tdRow = ((DataRowView)curRow.DataRow).Row as DocumentsOutstandingAllDocTDSet.tAllOutstandingDocRow;
 			}
 			return tdRow;
 		}

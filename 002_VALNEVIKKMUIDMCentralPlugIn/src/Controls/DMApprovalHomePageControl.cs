@@ -1859,17 +1859,16 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
         }
 
         /// <summary>
-        /// Maps a grid row to its typed row by position, so the grid's RowIndex must match the row
-        /// order of the Info table. Returns null for a null row, a negative index (group or header
-        /// rows) or an index past the end of the table.
+        /// Maps a grid row to the typed row bound to it, whatever the grid's order. Returns null
+        /// for a null row or one with no bound data (group or header rows).
         /// </summary>
         private CurrentDocApproveInfoByUserTDSet.InfoRow GetDocumentDataRow(VALNEVIKGridRow curRow)
         {
             CurrentDocApproveInfoByUserTDSet.InfoRow selectedDocument = null;
             //if grid not empty
-            if (curRow != null && curRow.RowIndex >= 0 && curRow.RowIndex < _dsDocuments.Info.Count)
+            if (curRow != null && curRow.DataRow is DataRowView)
             {
-                selectedDocument = _dsDocuments.Info[curRow.RowIndex];
+                selectedDocument = ((DataRowView)curRow.DataRow).Row as CurrentDocApproveInfoByUserTDSet.InfoRow;
             }
             return selectedDocument;
         }

@@ -921,9 +921,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
       FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow result = null;
 
       GridEXRow row = this.gridExtraFields.GetRow();
-      if (row != null && row.RowIndex >= 0 && row.RowIndex < this.m_fieldDS.LinkedExtraFields.Count)
+      if (row != null && row.DataRow is DataRowView)
       {
-        result = this.m_fieldDS.LinkedExtraFields[row.RowIndex];
+        result = ((DataRowView)row.DataRow).Row as FilingCabinetExtraFieldsTDSet.LinkedExtraFieldsRow;
       }
       return result;
     }

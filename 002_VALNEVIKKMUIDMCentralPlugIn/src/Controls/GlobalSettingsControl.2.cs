@@ -419,13 +419,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private VALNEVIK.KM.BO.DMBusiness.TypedDataSet.DMApplicationListSet.ApplicationRow GetApplicationRow(GridEXRow gridRow)
 		{
 			VALNEVIK.KM.BO.DMBusiness.TypedDataSet.DMApplicationListSet.ApplicationRow appRow = null;
-			// The grid row index is used directly as the table index, which relies on the grid
-			// showing rows in table order.
+			// The table row is the one bound to the grid row, whatever the grid's order.
 			if (gridRow != null 
-				&& gridRow.RowIndex >= 0
-				&& gridRow.RowIndex < _dmGlobalSettings.Applications.Application.Count)
+				&& gridRow.DataRow is DataRowView)
 			{
-				appRow = _dmGlobalSettings.Applications.Application[gridRow.RowIndex];
+				appRow = ((DataRowView)gridRow.DataRow).Row as VALNEVIK.KM.BO.DMBusiness.TypedDataSet.DMApplicationListSet.ApplicationRow;
 			}
 			return appRow;
 		}

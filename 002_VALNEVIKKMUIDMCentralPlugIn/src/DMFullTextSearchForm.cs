@@ -1461,11 +1461,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn {
                 int rowsCount = rows.Length;
                 PrintDialog dlgPrint = new PrintDialog();
                 dlgPrint.AllowPrintToFile = false;
-                // The printer name is read before ShowDialog is called.
-                string currentPrinter = dlgPrint.PrinterSettings.PrinterName;
                 Cursor.Current = Cursors.Arrow;
                 if ((dlgPrint.ShowDialog(this) == DialogResult.OK) && rowsCount > 0)
                 {
+                    // The printer name is read after the dialog, so it is the one picked there.
+                    string currentPrinter = dlgPrint.PrinterSettings.PrinterName;
                     foreach (GridEXRow row in rows)
                     {
                         SearchResult doc = row.DataRow as SearchResult;

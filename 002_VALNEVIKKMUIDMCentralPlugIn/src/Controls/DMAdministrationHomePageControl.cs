@@ -1244,6 +1244,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private void mItemViewTaskList_Click(object sender, EventArgs e)
 		{
 			VALNEVIKGridRow rowDoc = gridDocument.GetRow();
+			if (rowDoc == null || rowDoc.RowType != VALNEVIKGridRowType.Record)
+			{
+				return;
+			}
 			VALNEVIKGridColumn columnVer = rowDoc.GridEX.RootTable.GetColumnByKey(DocumentsCheckOutAllTDSet.VersionKey);
 			BePrimaryKey docId = new BePrimaryKey((int)rowDoc.Cells[this._columnIndexDocumentIdForCheckedOutAll].Value);
 			BePrimaryKey version = new BePrimaryKey((int)rowDoc.Cells[columnVer.Index].Value);
@@ -1814,6 +1818,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private void mItemOSViewTaskList_Click(object sender, EventArgs e)
 		{
 			VALNEVIKGridRow rowDoc = gridAllOutstandingDoc.GetRow();
+			if (rowDoc == null || rowDoc.RowType != VALNEVIKGridRowType.Record)
+			{
+				return;
+			}
 			VALNEVIKGridColumn columnVer = rowDoc.GridEX.RootTable.GetColumnByKey(DocumentsOutstandingAllDocTDSet.VersionIdKey);
 			BePrimaryKey docId = new BePrimaryKey((int)rowDoc.Cells[this._columnIndexDocumentIdForAllOutstanding].Value);
 			BePrimaryKey version = new BePrimaryKey((int)rowDoc.Cells[columnVer.Index].Value);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
+using VALNEVIK.KM.BO.DMBusiness.FileStore;
 using VALNEVIK.KM.BO.DMBusiness.PracticeOnlineService;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.DM.Tests.Support;
@@ -88,6 +89,46 @@ namespace VALNEVIK.KM.DM.Tests.Business
             DMContactDocumentsTDSet list = DMContactDocumentsTDSet.GetDocuments(new BePrimaryKey(contact), BePrimaryKey.NULL_PRIMARY_KEY,
                 BePrimaryKey.NULL_PRIMARY_KEY, false, DateTime.Today.AddYears(-1), false, admin, string.Empty, 0, 0, false);
             Assert.Equal("Digitally Signed", list.Document.Rows[0][DMContactDocumentsTDSet.COL_PUBLISHEDONLINESTATUS]);
+        }
+
+        [Fact]
+        public void Document_stored_without_a_current_version_loads_its_first_version_and_keeps_its_assignment()
+        {
+            int employee = Db.NewEmployee("Author " + Db.Unique());
+            int contact = Db.NewContact("Client " + Db.Unique());
+            int assignment = Db.NewAssignment(Db.NewClient(contact, "C" + Db.Unique()), "A1", "Annual accounts");
+            BePrimaryKey doc = Docs.Add(employee, "no current version", contact, assignment).DocumentId;
+            Db.Scalar("update dm_document set currentversion = 0 where documentid = @p0", doc.ToInt());
+
+            DMDocument back = new DMDocument(doc);
+            Assert.Equal(assignment, back.CentralAssignmentId.ToInt());
+            Assert.Equal(1, back.CurrentVersion.ToInt());
+        }
+
+        [Fact]
+        public void Version_without_a_status_is_written_back_without_one()
+        {
+            BePrimaryKey doc = Docs.Add(Db.NewEmployee("Author " + Db.Unique()), "no status").DocumentId;
+            Db.Scalar("update dm_documentversion set documentstatusid = null where documentid = @p0", doc.ToInt());
+
+            new DocumentVersionInfo(doc, Docs.Version1).UpdateToDB();
+            Assert.Equal(DBNull.Value, Db.Scalar("select documentstatusid from dm_documentversion where documentid = @p0", doc.ToInt()));
+        }
+
+        [Fact]
+        public void Opening_a_message_file_named_without_a_reference_number_leaves_the_file_in_place()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "dm-mail-" + Db.Unique());
+            Directory.CreateDirectory(folder);
+            string message = Path.Combine(folder, "Minutes.msg");
+            File.WriteAllText(message, "minutes");
+
+            // The desktop has no program for the copy, so the screens close the error it reports.
+            using (new Screens())
+            {
+                DMFile.OpenMsgFile(message, false);
+            }
+            Assert.Equal("minutes", File.ReadAllText(message));
         }
 
         /// <summary>The document's audit rows, oldest first, as "activity by employee".</summary>

@@ -643,9 +643,8 @@ namespace VALNEVIK.KM.BO.DMBusiness
         /// <param name="isSent">if set to <c>true</c> [is sent].</param>
         public static bool SetSentStatus(BePrimaryKey keyDocId, BePrimaryKey keyVerId, bool isSent)
         {
-            // An empty version key means version 1 here. The overload below maps an empty key to
-            // DMDocument.INITIAL_VERSION instead.
-            if (keyVerId == BePrimaryKey.NULL_PRIMARY_KEY) keyVerId = new BePrimaryKey(1);
+            // An empty version key means the first version here, as in the overload below.
+            if (keyVerId == BePrimaryKey.NULL_PRIMARY_KEY) keyVerId = DMDocument.INITIAL_VERSION;
             return SetSentStatus(keyDocId, keyVerId, isSent, DateTime.Now);
         }
 

@@ -346,7 +346,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
 		{
 			BePrimaryKey extraFieldId = BePrimaryKey.NULL_PRIMARY_KEY;
 
-			for (int i=1; i<31; i++)
+			for (int i=1; i<=ExtraFieldViewTDSet.MAX_NUM_EXTRA_FIELD; i++)
 			{
 				extraFieldId = this._dsExtraFieldView_orig.GetExtraFieldId(i);
 

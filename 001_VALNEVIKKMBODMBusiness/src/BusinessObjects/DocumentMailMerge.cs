@@ -50,7 +50,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
         public DocumentMailMerge()
         {
             _mailMerge = new MailMerge.MailMerge();
-            _mmType = (MergeType)MergeType.Word;
+            _mmType = MergeType.Word;
         }
 
         public DocumentMailMerge(MergeType mmType)

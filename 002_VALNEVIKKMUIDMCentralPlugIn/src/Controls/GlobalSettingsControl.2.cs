@@ -927,7 +927,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			BePrimaryKey extraFieldId = BePrimaryKey.NULL_PRIMARY_KEY;
 
 			// Put these column seting to the extra field dataset - _dsViewExtraField
-			for (int i = 1; i <= 30; i++)
+			for (int i = 1; i <= VALNEVIK.KM.BO.DMBusiness.TypedDataSet.ExtraFieldViewTDSet.MAX_NUM_EXTRA_FIELD; i++)
 			{
 				extraFieldId = _dsExtraFieldView_orig.GetExtraFieldId(i);
 

@@ -239,10 +239,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
       this._docMigration.DataMigrationSetup.ClientSetup.Clear();
       this._docMigration.DataMigrationSetup.ClientDirLevelMapData.Clear();
       {
-        XmlNodeList EXMappingList = xmlDocument.GetElementsByTagName("ClientSetups");
+        XmlNodeList ClientSetupsList = xmlDocument.GetElementsByTagName("ClientSetups");
 
         // Throws if no ClientSetups element exists, because Item(0) returns null.
-        foreach (XmlNode childNode in EXMappingList.Item(0).ChildNodes)
+        foreach (XmlNode childNode in ClientSetupsList.Item(0).ChildNodes)
         {
           sXml = childNode.InnerXml;
           string MapToDMField = childNode.ChildNodes.Item(0).InnerText;
@@ -289,11 +289,11 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
             if (FEVMtds.IsExtraFieldCategory)
             {
               {
-                XmlNodeList EXMappingList_ = xmlDocument.GetElementsByTagName("EXMapping");
+                XmlNodeList EXMappingList = xmlDocument.GetElementsByTagName("EXMapping");
                 // ExtraFieldMapIndex selects the EXMapping that belongs to this row. It counts
                 // category extra-field rows seen so far. For example, the second such row reads
                 // Item(1).
-                foreach (XmlNode childNode_EX in EXMappingList_.Item(ExtraFieldMapIndex).ChildNodes)
+                foreach (XmlNode childNode_EX in EXMappingList.Item(ExtraFieldMapIndex).ChildNodes)
                 {
                   FolderExtraValueMappingTDSet.MappingRow mappingRow = FEVMtds.Mapping.NewMappingRow();
                   mappingRow.FolderName =
@@ -365,9 +365,9 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
       this._docMigration.DataMigrationSetup.ContactSetup.Clear();
       this._docMigration.DataMigrationSetup.ContactDirLevelMapData.Clear();
       {
-        XmlNodeList EXMappingList = xmlDocument.GetElementsByTagName("ContactSetups");
+        XmlNodeList ContactSetupsList = xmlDocument.GetElementsByTagName("ContactSetups");
 
-        foreach (XmlNode childNode in EXMappingList.Item(0).ChildNodes)
+        foreach (XmlNode childNode in ContactSetupsList.Item(0).ChildNodes)
         {
           // MapToDMField
           string MapToDMField = childNode.ChildNodes.Item(0).InnerText;
@@ -421,10 +421,10 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
                 if (FEVMtds.IsExtraFieldCategory)
                 {
                   {
-                    XmlNodeList EXMappingList_ = xmlDocument.GetElementsByTagName("EXMapping");
+                    XmlNodeList EXMappingList = xmlDocument.GetElementsByTagName("EXMapping");
                     // Each category row uses the EXMapping at the current count. Non-category rows
                     // leave the count unchanged, because no EXMapping was written for them.
-                    foreach (XmlNode childNode_EX in EXMappingList_.Item(ExtraFieldMapIndex).ChildNodes)
+                    foreach (XmlNode childNode_EX in EXMappingList.Item(ExtraFieldMapIndex).ChildNodes)
                     {
                       FolderExtraValueMappingTDSet.MappingRow mappingRow = FEVMtds.Mapping.NewMappingRow();
                       mappingRow.FolderName =

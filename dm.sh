@@ -15,7 +15,7 @@ setup() {
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing
     fi
-    bash 001_VALNEVIKKMBODMBusiness/Database/load.sh
+    bash VALNEVIK.KM.BO.DMBusiness/Database/load.sh
     registry
 }
 

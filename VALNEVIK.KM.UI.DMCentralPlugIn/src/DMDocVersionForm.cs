@@ -976,7 +976,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn
         private void mItemNewVersion_Click(object sender, System.EventArgs e)
         {
             // Check new task
-            if (!DMSecurity.HasPermission(DMTask.ContactVersions))
+            if (!DMSecurity.HasPermission(DMTask.ContactNewVersion))
             {
                 DMMessageBox.ShowWarningMessage(Properties.Resources.MSG_NoAccessToDMTask);
                 return;

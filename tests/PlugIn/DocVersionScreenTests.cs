@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
+using VALNEVIK.CSS;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.DM.Tests.Support;
 using VALNEVIK.KM.Lib.Core;
@@ -45,6 +46,35 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
                 DocumentVersionInfo info = DocumentManager.Document_GetCheckOutInfo(doc.DocumentId, Docs.Version1);
                 Assert.True(info.GetCheckedOutStatus(LoggedIn) == DocumentVersionInfo.CheckedOutStatus.CheckedOutBySameEmployee, screens.Dialogs);
                 Assert.Equal(firstText, File.ReadAllText(info.CheckedOutLocation));
+            }
+        }
+
+        /// <summary>New version asks for the New Version task: the Versions task that lists the versions is not enough.</summary>
+        [Fact]
+        public void New_version_is_refused_to_an_employee_who_may_only_list_the_versions()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "versions only " + Db.Unique());
+            int clerk = Db.NewEmployee("Clerk " + Db.Unique());
+            int group = Db.NewSecurityGroup("Version readers " + Db.Unique());
+            Db.AddToGroup(clerk, group);
+            Db.GrantTask(group, "#Contact #Versions");
+
+            using (Screens screens = new Screens())
+            {
+                DMDocVersionForm screen = screens.Open<DMDocVersionForm>(new DMDocVersionFrameworkForm(doc.DocumentId));
+                Assert.True(screen != null, screens.Dialogs);
+                LoginInfo admin = CssContext.Instance.CurrentLogin;
+                CssContext.Instance.CurrentLogin = new LoginInfo { EmployeeId = clerk, UserName = "clerk", ConnectionKey = admin.ConnectionKey, ConnectionString = admin.ConnectionString };
+                try
+                {
+                    screens.ClickTask("New version");
+                }
+                finally
+                {
+                    CssContext.Instance.CurrentLogin = admin;
+                }
+
+                Assert.True(screens.ClosedDialogs.Count == 1 && screens.ClosedDialogs[0].Contains("You do not have access"), screens.Dialogs);
             }
         }
 

@@ -28,6 +28,16 @@ namespace VALNEVIK.KM.DM.Tests.Business
             Assert.Equal(code + ": " + name, CentralContact.GetContactNameWithCode(new BePrimaryKey(contact)));
         }
 
+        /// <summary>The merge fields read for one contact are not handed out for the next.</summary>
+        [Fact]
+        public void Contact_fields_are_read_for_each_contact()
+        {
+            string name = "Elm Road " + Db.Unique();
+            ContactFieldList.GetList(Db.NewContact("Oak Lane " + Db.Unique()));
+
+            Assert.Equal(name, ContactFieldList.GetList(Db.NewContact(name))["FullName"].FieldValue);
+        }
+
         [Fact]
         public void Client_is_found_by_id_and_code_and_lists_its_assignments()
         {

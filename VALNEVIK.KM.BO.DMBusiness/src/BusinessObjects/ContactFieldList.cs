@@ -12,14 +12,15 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
     public class ContactFieldList : System.Collections.CollectionBase
     {
         private static ContactFieldList m_list;
+        private static int m_contactId;
 
         /// <summary>
-        /// The list is cached in a static field. Once built, it is returned for any contactId until
-        /// InvalidateCache is called.
+        /// The list is cached in a static field with its contact id. Once built, it is returned for
+        /// that contactId until InvalidateCache is called; another contactId queries again.
         /// </summary>
         public static ContactFieldList GetList(int contactId)
         {
-            if (m_list != null)
+            if (m_list != null && m_contactId == contactId)
             {
                 return m_list;
             }
@@ -90,6 +91,7 @@ namespace VALNEVIK.KM.BO.DMBusiness.BusinessObjects
             }
 
             m_list = list;
+            m_contactId = contactId;
             return m_list;
         }
 

@@ -1,12 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using VALNEVIK.AF.Core.CommonControls;
 using VALNEVIK.CSSInterface;
 using VALNEVIK.KM.BO.DMBusiness.BusinessObjects;
 using VALNEVIK.KM.BO.DMBusiness.TypedDataSet;
 using VALNEVIK.KM.DM.Tests.Support;
 using VALNEVIK.KM.Lib.Core;
 using VALNEVIK.KM.UI.DMCentralPlugIn;
+using VALNEVIK.KM.UI.DMCentralPlugIn.Controls;
 using VALNEVIK.KM.UI.DMCentralPlugIn.FormsFactory;
 using Xunit;
 
@@ -47,6 +49,36 @@ namespace VALNEVIK.KM.DM.Tests.PlugIn
             DMDocument doc = Docs.Add(LoggedIn.ToInt(), "not complete yet");
 
             AssertListed<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm(), doc.Title);
+        }
+
+        /// <summary>Loaded on threads, as Central may ask, the page still touches its grids only on the screen's own thread.</summary>
+        [Fact]
+        public void Administration_loaded_on_threads_lists_its_documents_without_touching_a_grid_from_another_thread()
+        {
+            DMDocument doc = Docs.Add(LoggedIn.ToInt(), "loaded in the background " + Db.Unique());
+            using (Screens screens = new Screens())
+            {
+                DMAdministrationHomePageControl page = Screens.Find<DMAdministrationHomePageControl>(
+                    screens.Open<DMAdministrationHomePageForm>(new DMAdministrationHomePageFrameworkForm())).Single();
+                VALNEVIKGrid[] grids = Screens.Find<VALNEVIKGrid>(page).ToArray();
+                object[] loaded = grids.Select(g => g.DataSource).ToArray();
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    page.LoadData(false, true);
+                    for (int i = 0; i < 50 && grids.Where((g, n) => g.DataSource == loaded[n]).Any(); i++)
+                    {
+                        Screens.Settle();
+                    }
+                    Screens.Settle();
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+
+                Assert.True(Screens.Shown(page).Contains(doc.Title) && screens.ClosedDialogs.Count + screens.Exceptions.Count == 0, screens.Dialogs);
+            }
         }
 
         [Fact]

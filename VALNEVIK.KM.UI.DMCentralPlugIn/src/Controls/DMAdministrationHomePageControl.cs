@@ -390,7 +390,16 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 			}
 			else
 			{
-				gridDocument.BackgroundImage = (Image)Resources.ImgAdminValidationMsg;
+				// This may run on a thread started by LoadData, so the image is set on the UI thread
+				// once the handle exists, with the same handle rule as RefreshDocumentsGrid.
+				if (gridDocument.IsHandleCreated)
+				{
+					gridDocument.Invoke((MethodInvoker)delegate { gridDocument.BackgroundImage = (Image)Resources.ImgAdminValidationMsg; });
+				}
+				else
+				{
+					gridDocument.BackgroundImage = (Image)Resources.ImgAdminValidationMsg;
+				}
 				// The flag is set only once and is not read in this class.
 				if (!_isAdminErrorMsgDisplayed)
 				{
@@ -422,6 +431,7 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 		private void BindAllOutstandingDocData(object sender, EventArgs e)
 		{
 			gridAllOutstandingDoc.SetDataBinding(_dsDocAllOutstanding, "tAllOutstandingDoc");
+			gridAllOutstandingDoc.Refresh();
 		}
 		#endregion Set Data Binding
 
@@ -1430,8 +1440,6 @@ namespace VALNEVIK.KM.UI.DMCentralPlugIn.Controls
 				{
 					BindAllOutstandingDocData(gridAllOutstandingDoc, EventArgs.Empty);
 				}
-
-				gridAllOutstandingDoc.Refresh();
 			}
 			catch (Exception e)
 			{
